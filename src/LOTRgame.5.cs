@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace LOTRgame
+{
+    public partial class LOTRgame : Form
+    {
+
+    }
+}
