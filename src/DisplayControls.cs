@@ -13,7 +13,7 @@ namespace LOTRgame
     /// </summary>
     public static class DisplayControls
     {
-        public static ComponentResourceManager resources = new ComponentResourceManager(typeof(LOTRgame.Properties.Resources));
+        public static ComponentResourceManager resources = new ComponentResourceManager(typeof(global::LOTRgame.Properties.Resources));
 
         private static Hashtable controlHashtable = new Hashtable(); //string "name" matches an associated Control
         //used to simplify getting controls by name - common pattern used repeatedly

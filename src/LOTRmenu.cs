@@ -1,0 +1,50 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LOTRgame
+{
+    /// <summary>
+    /// Main menu: New game, Save game, Load game and Quit. The menu hides itself before it raises
+    /// the chosen event, so the game's own dialogs are not covered by it. Closing it without a
+    /// choice goes back to the board.
+    /// </summary>
+    public class LOTRmenu : Form
+    {
+        public event EventHandler<LOTRgame> ButtonnewgameClicked;
+        public event EventHandler ButtonsaveClicked;
+        public event EventHandler<LOTRgame> ButtonloadClicked;
+        public event EventHandler ButtonquitClicked;
+
+        public LOTRmenu(LOTRgame game)
+        {
+            Text = "Menu";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+
+            FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(20) };
+            panel.Controls.Add(makebutton("New game", () => ButtonnewgameClicked?.Invoke(this, game)));
+            panel.Controls.Add(makebutton("Save game", () => ButtonsaveClicked?.Invoke(this, EventArgs.Empty)));
+            panel.Controls.Add(makebutton("Load game", () => ButtonloadClicked?.Invoke(this, game)));
+            panel.Controls.Add(makebutton("Quit", () => ButtonquitClicked?.Invoke(this, EventArgs.Empty)));
+            Controls.Add(panel);
+        }
+
+        private Button makebutton(string text, Action raise)
+        {
+            Button b = new Button() { Text = text, Size = new Size(200, 40) };
+            b.Click += (s, e) =>
+            {
+                Hide();
+                raise();
+                Close();
+            };
+            return b;
+        }
+    }
+}

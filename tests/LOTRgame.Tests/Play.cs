@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Game = LOTRgame.LOTRgame;
+
+namespace LOTRgame.Tests
+{
+    /// <summary>
+    /// Answers the game's modal dialogs as a player would: a Windows Forms timer keeps ticking
+    /// inside each modal loop, finds the open dialog and clicks the button whose text is the next
+    /// scripted answer, or the first answer button where nothing scripted fits.
+    /// </summary>
+    public static class Play
+    {
+        static readonly Queue<string> answers = new Queue<string>();
+        static Timer timer;
+        static int clicks;
+        static bool pending;
+        /// <summary>The message of every dialog answered, in order.</summary>
+        public static List<string> Seen = new List<string>();
+        static readonly string[] notanswers = { "<", ">", "Previous", "Next", "Check cards" };
+
+        public static void Script(params string[] a)
+        {
+            answers.Clear();
+            foreach (string s in a) answers.Enqueue(s);
+            Seen.Clear();
+            clicks = 0;
+            if (timer == null)
+            {
+                timer = new Timer() { Interval = 15 };
+                timer.Tick += Tick;
+                timer.Start();
+            }
+        }
+
+        public static int Left { get { return answers.Count; } }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control d in All(k)) yield return d;
+            }
+        }
+
+        public static Form Top()
+        {
+            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is Game));
+        }
+
+        static void Tick(object sender, EventArgs e)
+        {
+            Form f = Top();
+            if (pending || f == null || f is rulebook) return;
+            if (++clicks > 3000) { Console.WriteLine("dialogs never end: " + string.Join(" | ", Seen.Skip(Seen.Count - 5))); Environment.Exit(3); }
+            Control msg = All(f).FirstOrDefault(c => c.Name == "labelmessage");
+            Seen.Add(msg == null ? f.Text : msg.Text);
+            List<Button> buttons = All(f).OfType<Button>().Where(b => b.Visible).ToList();
+            // "X" closes the dialog with the window's X.
+            if (answers.Count > 0 && answers.Peek() == "X") { answers.Dequeue(); f.Close(); return; }
+            // The click is posted, so this Tick returns first: Mono does not run a timer's Tick
+            // again while it is still running, and a click may open the next modal dialog.
+            Button pick = answers.Count > 0 ? buttons.FirstOrDefault(b => b.Text == answers.Peek()) : null;
+            if (pick != null) answers.Dequeue();
+            else pick = buttons.FirstOrDefault(b => !notanswers.Contains(b.Text));
+            if (pick == null) { f.Close(); return; }
+            pending = true;
+            f.BeginInvoke((Action)(() => { pending = false; pick.PerformClick(); }));
+        }
+
+        /// <summary>Starts the program, chooses New game with that many players and lets the
+        /// remaining answers (then the first buttons) play Bag End and Rivendell.</summary>
+        public static Game NewGame(int players, params string[] more)
+        {
+            Script(new[] { "New game", "Okay!", players.ToString(), "Let's go!" }.Concat(more).ToArray());
+            return new Game();
+        }
+
+        /// <summary>Clicks a control of the board as the player does.</summary>
+        public static void Click(string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(DisplayControls.GetControlByName(name), new object[] { EventArgs.Empty });
+        }
+
+        public static Player P(int num) { return StaticVars.players.Find(x => x.getnum() == num); }
+        public static Player Current { get { return StaticVars.players.Find(x => x.getcurrent()); } }
+        public static bool Shown(string name) { return DisplayControls.GetControlByName(name).Visible; }
+
+        /// <summary>Makes the die show these faces ("S", "1", "2", "3", "C", "B") in turn.</summary>
+        public static void Die(params string[] faces)
+        {
+            typeof(Dice).GetField("drng", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(StaticVars.die, new Fixed(faces.Select(f => Array.IndexOf(StaticVars.die.numdice, f))));
+        }
+
+        class Fixed : Random
+        {
+            readonly Queue<int> next;
+            public Fixed(IEnumerable<int> n) { next = new Queue<int>(n); }
+            public override int Next(int max) { return next.Count > 0 ? next.Dequeue() : max - 1; }
+        }
+
+        public static Card Card(string colour, string type, int num = 1, string name = "")
+        {
+            return new Card(colour, type, num, name, "hcard_w_j");
+        }
+    }
+}
