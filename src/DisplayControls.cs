@@ -272,6 +272,16 @@ namespace LOTRgame
                 }
             }
         }
+        //shows each gandalf card face up while it is unspent and face down once it is spent
+        public static void showgandalfcards()
+        {
+            bool[] unspent = { StaticVars.gandalf1, StaticVars.gandalf2, StaticVars.gandalf3, StaticVars.gandalf4, StaticVars.gandalf5 };
+            string[] faces = { "gandalf_foresight_horiz", "gandalf_guidance_horiz", "gandalf_healing_horiz", "gandalf_magic_horiz", "gandalf_persistence_horiz" };
+            for (int i = 0; i < 5; i++)
+            {
+                GetControlByName("picgandalf" + (i + 1)).BackgroundImage = (Image)resources.GetObject(unspent[i] ? faces[i] : "hcard_back_horiz");
+            }
+        }
         //hide buttons and disables a few
         public static void disablebuttons()
         {

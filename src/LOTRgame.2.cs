@@ -655,13 +655,15 @@ namespace LOTRgame
 
                 // Living players are counted before each roll; a lower count afterwards means the
                 // roller was killed and the loop rolls again, while an unchanged count ends the
-                // quest as a win.
+                // quest as a win. The loop ends once a roll has ended the game.
                 int currentplayersalive = StaticVars.players.FindAll(x => x.getstatus() != "dead").Count();
                 while (completefail == false && completepass == false)
                 {
                     sVal = StaticVars.die.rolldie(this, StaticVars.players.Find(x => x.getcurrent() == true).getnum());
 
                     StaticVars.die.dodieresult(this, sVal, StaticVars.players.Find(x => x.getcurrent() == true).getnum());
+                    // A roll that killed the last players ended the game: the quest has failed.
+                    completefail = StaticVars.gameover;
                     if (StaticVars.players.FindAll(x => x.getstatus() != "dead").Count() < currentplayersalive)
                     {
                         currentplayersalive = StaticVars.players.FindAll(x => x.getstatus() != "dead").Count();
@@ -809,7 +811,7 @@ namespace LOTRgame
                 outfile.Flush();
                 outfile.Close();
             }
-            ShowPopupbox.EncryptFile(path1 + "unenc", path1, "KEY_HERE");
+            ShowPopupbox.EncryptFile(path1 + "unenc", path1, "peanutss");
             System.IO.File.Delete(path1 + "unenc");
 
         }

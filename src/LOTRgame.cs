@@ -653,6 +653,11 @@ namespace LOTRgame
         }
         public void endturn()
         {
+            // Once the game is over no player is alive and there is no turn to hand on.
+            if (StaticVars.gameover)
+            {
+                return;
+            }
             int cplayer = StaticVars.players.Find(x => x.getcurrent()).getnum();
             int nextplayer = 0;
             // The next player is the first living player after the current one whose number is

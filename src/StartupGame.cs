@@ -28,6 +28,8 @@ namespace LOTRgame
 			StaticVars.gandalf4 = true;
 			StaticVars.gandalf5 = true;
 			StaticVars.ringworn = false;
+			StaticVars.gameover = false;
+			StaticVars.boardchange = false;
 			StaticVars.currphase = "event";
 			// These stay null only until quickstart replaces them a few steps later, so nothing
 			// between here and that call may use them.
@@ -47,6 +49,14 @@ namespace LOTRgame
 			StaticVars.sauronpos = 15;
 
             DisplayControls.GetControlByName("picbigshields").BackgroundImage = (Image)DisplayControls.resources.GetObject("bigshields_6");
+
+            // gameover disabled these; the Gandalf cards are all unspent again.
+            DisplayControls.GetControlByName("picetiles").Enabled = true;
+            for (int i = 1; i < 6; i++)
+            {
+                DisplayControls.GetControlByName("picgandalf" + i).Enabled = true;
+            }
+            DisplayControls.showgandalfcards();
 
 			EventArgs e = new EventArgs(); //required to call quickstart
 

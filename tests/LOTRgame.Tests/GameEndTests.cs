@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using static LOTRgame.Tests.Play;
+
+namespace LOTRgame.Tests
+{
+    public class GameEndTests
+    {
+        [Fact]
+        public void GameOverRecordIsReadBackFromTheHallOfFameFile()
+        {
+            var game = NewGame(2);
+            game.gameover();
+            Assert.StartsWith("Game over!", Seen.Last());
+            Assert.True(Shown("tboxhalloffame"));
+            string record = DisplayControls.GetControlByName("tboxhalloffame").Text.Split('\n').Last().Trim();
+            Assert.Contains("Frodo Sam", record);
+            game.loadhalloffamerecord();
+            Assert.Contains(record, DisplayControls.GetControlByName("tboxhalloffame").Text);
+        }
+
+        [Fact]
+        public void RingRollThatKillsTheLastHobbitIsALossAndEndsTheTurns()
+        {
+            var game = NewGame(2);
+            StaticVars.lboard.moveline(game, "sauron", 12);
+            Die("B", "3", "B");
+            Script();
+            game.processbsquare(new boardsquare(new KeyValuePair<int, int>(0, 0), "BD"));
+            Assert.Contains(Seen, s => s.StartsWith("Game over!"));
+            Assert.DoesNotContain(Seen, s => s.StartsWith("You win!"));
+            // playcards ends the turn after the move that ended the game
+            game.endturn();
+        }
+
+        [Fact]
+        public void NewGameAfterAFinishedGameIsPlayable()
+        {
+            var game = NewGame(2);
+            game.gameover();
+            Script("New game", "Okay!", "2", "Let's go!");
+            Click("buttonMENU");
+            Assert.True(DisplayControls.GetControlByName("picgandalf1").Enabled);
+            Script();
+            Click("picetiles");
+            Assert.Contains("You drew an event tile!", Seen);
+        }
+    }
+}
