@@ -209,7 +209,7 @@ namespace LOTRgame
                     }
 
                     //if player has community cards in hand
-                    if (StaticVars.players[i].handcontains("yellow"))
+                    if (StaticVars.players[i].handcontains("yellow", null))
                     {
                         //and the card is not a phial (a phial req. event phase)
                         if (StaticVars.players[i].gethand().Find(o => o.getName() == "Miruvor") != null || StaticVars.players[i].gethand().Find(o => o.getName() == "Lembas") != null || StaticVars.players[i].gethand().Find(o => o.getName() == "Elessar") != null || (StaticVars.currphase == "event" && StaticVars.players[i].gethand().Find(o => o.getName() == "Phial") != null))

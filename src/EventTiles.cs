@@ -209,7 +209,7 @@ namespace LOTRgame
 			}
 
 			ShowPopupbox.resettextbuttons();
-			ShowPopupbox.dopopupbox(sender, false, image, lstring, lbutton1, "", "", "", "", "");
+			ShowPopupbox.dopopupbox(sender, false, image, lstring, lbutton1, lbutton2, lbutton3, "", "", "");
 
 			if (ShowPopupbox.popupbox2)
 			{
@@ -306,7 +306,7 @@ namespace LOTRgame
 				}
 			}
 
-			if (ShowPopupbox.popupbox3)
+			else if (ShowPopupbox.popupbox3)
 			{
 				image = null;
 				lstring = playerwithstaff + " has the Staff card, which lets you ignore an event tile showing three symbols. The event marker will not move.\r\nDo you want to play the Staff card?";

@@ -520,9 +520,9 @@ namespace LOTRgame
                         // The two shields are removed before the player chooses between drawing
                         // and moving back.
                         StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].addshield(-2);
-                        // At position 0 the player only draws; the move-back option is offered
-                        // only from a later position.
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getcurrpos() == 0)
+                        // On the first square (position 1) the player only draws; the move-back
+                        // option is offered only from a later position.
+                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getcurrpos() <= 1)
                         {
                             str = "You picked up two cards!";
                             ok = "Okay";

@@ -381,15 +381,15 @@ namespace LOTRgame
                 // The donor's own button is left empty so the card has to go to someone else.
                 for (int m = 0; m < StaticVars.players.FindAll(x => x.getstatus() != "dead").Count(); m++)
                 {
-                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Frodo" && m != donor)
+                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Frodo" && StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getnum() != StaticVars.players[donor].getnum())
                         button1text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
-                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Sam" && m != donor)
+                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Sam" && StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getnum() != StaticVars.players[donor].getnum())
                         button2text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
-                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Merry" && m != donor)
+                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Merry" && StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getnum() != StaticVars.players[donor].getnum())
                         button3text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
-                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Pippin" && m != donor)
+                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Pippin" && StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getnum() != StaticVars.players[donor].getnum())
                         button4text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
-                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Fatty" && m != donor)
+                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Fatty" && StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getnum() != StaticVars.players[donor].getnum())
                         button5text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
 
                 }
@@ -511,8 +511,8 @@ namespace LOTRgame
                 ShowPopupbox.dopopupboxcards(this, popupcards, popboxmessage, button1text, button2text, buttontexts2);
 
             }
-            // Elessar moves one player back a single square. Only living players past position 0
-            // are offered, so nobody moves behind the start.
+            // Elessar moves one player back a single square. Only living players past the first
+            // square (position 1) are offered, so nobody moves behind the start.
             if (useelessar)
             {
                 img = null;
@@ -526,27 +526,27 @@ namespace LOTRgame
                 {
                     if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Frodo")
                     {
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 0)
+                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 1)
                             button1text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
                     }
                     if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Sam")
                     {
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 0)
+                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 1)
                             button2text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
                     }
                     if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Merry")
                     {
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 0)
+                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 1)
                             button3text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
                     }
                     if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Pippin")
                     {
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 0)
+                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 1)
                             button4text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
                     }
                     if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname() == "Fatty")
                     {
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 0)
+                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getcurrpos() > 1)
                             button5text = StaticVars.players.FindAll(x => x.getstatus() != "dead")[m].getname();
                     }
                 }

@@ -826,38 +826,35 @@ namespace LOTRgame
         private void dogandalf3()
         {
             Image g = (Image)resources.GetObject("gandalf_healing");
-            List<Card> crds = new List<Card>();
-            crds.Add(StaticVars.HD.getcard());
-
             string ptext = "Which player should move back?";
             string b1 = "";
             string b2 = "";
             string b3 = "";
             string b4 = "";
             string b5 = "";
-            // Only players who are ahead of position 0 and not dead are offered. List index i is
+            // Only players who are past the first square (position 1) and not dead are offered. List index i is
             // player number i + 1, matching the "1" to "5" keys passed to moveline.
-            if (StaticVars.players[0].getcurrpos() > 0 && StaticVars.players[0].getstatus() != "dead")
+            if (StaticVars.players[0].getcurrpos() > 1 && StaticVars.players[0].getstatus() != "dead")
             {
                 b1 = "Frodo";
             }
-            if (StaticVars.players[1].getcurrpos() > 0 && StaticVars.players[1].getstatus() != "dead")
+            if (StaticVars.players[1].getcurrpos() > 1 && StaticVars.players[1].getstatus() != "dead")
             {
                 b2 = "Sam";
             }
             // The list holds at least two players; slots 2 to 4 are checked against Count before
             // indexing.
-            if (StaticVars.players.Count() > 2 && StaticVars.players[2].getcurrpos() > 0
+            if (StaticVars.players.Count() > 2 && StaticVars.players[2].getcurrpos() > 1
                             && StaticVars.players[2].getstatus() != "dead")
             {
                 b3 = "Merry";
             }
-            if (StaticVars.players.Count() > 3 && StaticVars.players[3].getcurrpos() > 0
+            if (StaticVars.players.Count() > 3 && StaticVars.players[3].getcurrpos() > 1
                             && StaticVars.players[3].getstatus() != "dead")
             {
                 b4 = "Pippin";
             }
-            if (StaticVars.players.Count() > 4 && StaticVars.players[4].getcurrpos() > 0
+            if (StaticVars.players.Count() > 4 && StaticVars.players[4].getcurrpos() > 1
                             && StaticVars.players[4].getstatus() != "dead")
             {
                 b5 = "Fatty";
@@ -871,9 +868,10 @@ namespace LOTRgame
             if (ShowPopupbox.popupbox1)
             {
                 StaticVars.lboard.moveline(this, "1", -1);
-                // The second step is taken only while the player is still above 0, so the position
-                // never goes below 0. Example: position 3 ends at 1, and position 1 ends at 0.
-                if (StaticVars.players[0].getcurrpos() > 0)
+                // The second step is taken only while the player is still past the first square,
+                // so the position never goes below 1. Example: position 3 ends at 1, and position
+                // 2 ends at 1.
+                if (StaticVars.players[0].getcurrpos() > 1)
                 {
                     StaticVars.lboard.moveline(this, "1", -1);
                 }
@@ -881,7 +879,7 @@ namespace LOTRgame
             else if (ShowPopupbox.popupbox2)
             {
                 StaticVars.lboard.moveline(this, "2", -1);
-                if (StaticVars.players[1].getcurrpos() > 0)
+                if (StaticVars.players[1].getcurrpos() > 1)
                 {
                     StaticVars.lboard.moveline(this, "2", -1);
                 }
@@ -889,7 +887,7 @@ namespace LOTRgame
             else if (ShowPopupbox.popupbox3)
             {
                 StaticVars.lboard.moveline(this, "3", -1);
-                if (StaticVars.players[2].getcurrpos() > 0)
+                if (StaticVars.players[2].getcurrpos() > 1)
                 {
                     StaticVars.lboard.moveline(this, "3", -1);
                 }
@@ -897,7 +895,7 @@ namespace LOTRgame
             else if (ShowPopupbox.popupbox4)
             {
                 StaticVars.lboard.moveline(this, "4", -1);
-                if (StaticVars.players[3].getcurrpos() > 0)
+                if (StaticVars.players[3].getcurrpos() > 1)
                 {
                     StaticVars.lboard.moveline(this, "4", -1);
                 }
@@ -905,7 +903,7 @@ namespace LOTRgame
             else if (ShowPopupbox.popupbox5)
             {
                 StaticVars.lboard.moveline(this, "5", -1);
-                if (StaticVars.players[4].getcurrpos() > 0)
+                if (StaticVars.players[4].getcurrpos() > 1)
                 {
                     StaticVars.lboard.moveline(this, "5", -1);
                 }

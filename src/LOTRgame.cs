@@ -616,8 +616,11 @@ namespace LOTRgame
             else if (b.getSquareVal() == "L")
             {
                 // The location board's line for a player is keyed by that player's number as a
-                // string.
-                StaticVars.lboard.moveline(this, "" + StaticVars.players.Find(x => x.getcurrent()).getnum(), -1);
+                // string. A player on the first square (position 1) cannot move back.
+                if (StaticVars.players.Find(x => x.getcurrent()).getcurrpos() > 1)
+                {
+                    StaticVars.lboard.moveline(this, "" + StaticVars.players.Find(x => x.getcurrent()).getnum(), -1);
+                }
             }
             else if (b.getSquareVal() == "1")
             {

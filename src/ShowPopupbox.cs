@@ -29,6 +29,7 @@ namespace LOTRgame
             popupbox3 = false;
             popupbox4 = false;
             popupbox5 = false;
+            popupbox6 = false;
         }
         /// <summary>
         /// The card dialog's first two buttons set popupbox1 and popupbox2 rather than popup2
@@ -54,6 +55,7 @@ namespace LOTRgame
             popupbox3 = false;
             popupbox4 = false;
             popupbox5 = false;
+            popupbox6 = false;
             popup2box3 = false;
             popup2box4 = false;
             popup2box5 = false;

@@ -24,8 +24,9 @@ namespace LOTRgame.Tests
         public void RingRollThatKillsTheLastHobbitIsALossAndEndsTheTurns()
         {
             var game = NewGame(2);
-            StaticVars.lboard.moveline(game, "sauron", 12);
-            Die("B", "3", "B");
+            foreach (Player p in StaticVars.players) p.sethand(new List<Card>());
+            // each roll of "cards" kills a hobbit with no cards
+            Die("B", "C", "C", "B");
             Script();
             game.processbsquare(new boardsquare(new KeyValuePair<int, int>(0, 0), "BD"));
             Assert.Contains(Seen, s => s.StartsWith("Game over!"));

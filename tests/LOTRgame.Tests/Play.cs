@@ -77,7 +77,18 @@ namespace LOTRgame.Tests
         public static Game NewGame(int players, params string[] more)
         {
             Script(new[] { "New game", "Okay!", players.ToString(), "Let's go!" }.Concat(more).ToArray());
-            return new Game();
+            Game game = new Game();
+            // The dice of Bag End and Rivendell moved the markers: each test starts from the first squares.
+            LightBoard lb = StaticVars.lboard;
+            boardline[] lines = { lb.p1line, lb.p2line, lb.p3line, lb.p4line, lb.p5line };
+            foreach (Player p in StaticVars.players)
+            {
+                p.setcurrpos(1, game);
+                lines[p.getnum() - 1].setcurrpos(0);
+            }
+            lb.sauronline.setcurrpos(15);
+            StaticVars.sauronpos = 15;
+            return game;
         }
 
         /// <summary>Clicks a control of the board as the player does.</summary>
