@@ -212,6 +212,11 @@ namespace LOTRgame
                     else
                     {
                         StaticVars.players.Find(x => x.getnum() == playernum).pickcard(sender, false, null, null, null, false);
+                        // A player whose empty hand killed him in that pick is not killed again.
+                        if (StaticVars.players.Find(x => x.getnum() == playernum).getstatus() == "dead")
+                        {
+                            return;
+                        }
                         // The hand is checked only after the first pick. An empty hand kills the
                         // player and the second pick is skipped.
                         if (StaticVars.players.Find(x => x.getnum() == playernum).gethand().Count() == 0)

@@ -115,7 +115,7 @@ namespace LOTRgame
 				// ends up as a new list object.
 				List<string> tempset = etiles.GetRange(0, 3);
 
-				List<string> tempset2 = ETilesShuffle(etiles.GetRange(3, etiles.Count() - 4));
+				List<string> tempset2 = ETilesShuffle(etiles.GetRange(3, etiles.Count() - 3));
 
 				etiles = tempset;
 				etiles.AddRange(tempset2);
@@ -847,6 +847,12 @@ namespace LOTRgame
 							lstring = "Which player will discard the third card?";
 						}
 
+						// Only players who still hold cards get a button this round.
+						lbutton1 = "";
+						lbutton2 = "";
+						lbutton3 = "";
+						lbutton4 = "";
+						lbutton5 = "";
 						if (StaticVars.players[0].gethand().Count() > 0 && StaticVars.players[0].getstatus() != "dead")
 						{
 							lbutton1 = "Frodo";

@@ -344,8 +344,8 @@ namespace LOTRgame
             {
                 bool finished = false;
                 // The prompt repeats until a friendship symbol is actually discarded (pickcard
-                // returns non-null) or the die is rolled, so every player resolves the event
-                // exactly once.
+                // returns a card, not the "defaultcolour" blank) or the die is rolled, so every
+                // player resolves the event exactly once.
                 while (finished == false)
                 {
                     str = "(Each player: discard friendship otherwise roll die)";
@@ -369,7 +369,7 @@ namespace LOTRgame
                     {
                         Card newcard = new Card();
                         newcard = StaticVars.players[i].pickcard(this, false, null, "friendship",null,true);
-                        if (newcard != null)
+                        if (newcard.getColour() != "defaultcolour")
                         {
                             finished = true;
                         }
@@ -496,16 +496,24 @@ namespace LOTRgame
             ShowPopupbox.resettextbuttons();
             ShowPopupbox.dopopupbox(this, false, null, str, ok, "", "", "", "", "");
             {
+                // The living players as they were before the loop; any who die on the way are
+                // skipped.
+                List<Player> living = StaticVars.players.FindAll(x => x.getstatus() != "dead");
                 var i = 0;
-                while (i < StaticVars.players.FindAll(x => x.getstatus() != "dead").Count())
+                while (i < living.Count())
                 {
+                    if (living[i].getstatus() == "dead")
+                    {
+                        i += 1;
+                        continue;
+                    }
                     str = "LOTHLORIEN\r\nRecovery - each player may discard 2 shields to either draw 2 cards or O";
-                    str = str + "\r\n" + StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getname() + ", what do you want to do?";
+                    str = str + "\r\n" + living[i].getname() + ", what do you want to do?";
                     ok = "";
                     notok = "Nothing";
                     // A count above 1 means at least two shields, which is what the Discard option
                     // costs.
-                    if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getshields() > 1)
+                    if (living[i].getshields() > 1)
                     {
                         ok = "Discard";
                     }
@@ -519,17 +527,17 @@ namespace LOTRgame
                     {
                         // The two shields are removed before the player chooses between drawing
                         // and moving back.
-                        StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].addshield(-2);
+                        living[i].addshield(-2);
                         // On the first square (position 1) the player only draws; the move-back
                         // option is offered only from a later position.
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getcurrpos() <= 1)
+                        if (living[i].getcurrpos() <= 1)
                         {
                             str = "You picked up two cards!";
                             ok = "Okay";
                             notok = "";
                             List<Card> cardlist2 = new List<Card>();
-                            Card newcard = StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].dopickup();
-                            Card newcard2 = StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].dopickup();
+                            Card newcard = living[i].dopickup();
+                            Card newcard2 = living[i].dopickup();
 
                             cardlist2.Add(newcard); cardlist2.Add(newcard2);
                             string[] cards3 = new string[10] { " ", " ", "", "", "", "", "", "", "", "" };
@@ -538,7 +546,7 @@ namespace LOTRgame
                         }
                         else
                         {
-                            str = StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getname() + ", do you want to pick up 2 cards or move back?";
+                            str = living[i].getname() + ", do you want to pick up 2 cards or move back?";
                             ok = "Pick up";
                             notok = "Move back";
                             ShowPopupbox.resettextbuttons();
@@ -549,8 +557,8 @@ namespace LOTRgame
                                 ok = "Okay";
                                 notok = "";
                                 List<Card> cardlist4 = new List<Card>();
-                                Card newcard = StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].dopickup();
-                                Card newcard2 = StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].dopickup();
+                                Card newcard = living[i].dopickup();
+                                Card newcard2 = living[i].dopickup();
 
                                 cardlist4.Add(newcard); cardlist4.Add(newcard2);
                                 string[] cards2p2 = new string[10] { " ", " ", "", "", "", "", "", "", "", "" };
@@ -561,7 +569,7 @@ namespace LOTRgame
                             {
                                 // The player's number, turned into a string, names that player's
                                 // line, and -1 moves the marker back one space.
-                                StaticVars.lboard.moveline(this, StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getnum() + "", -1);
+                                StaticVars.lboard.moveline(this, living[i].getnum() + "", -1);
                             }
                         }
                     }
@@ -576,18 +584,24 @@ namespace LOTRgame
             // Here the location marker advances before the Test of Galadriel is played.
             StaticVars.lboard.moveline(this, "loc", 1);
             {
+                List<Player> living = StaticVars.players.FindAll(x => x.getstatus() != "dead");
                 var i = 0;
-                while (i < StaticVars.players.FindAll(x => x.getstatus() != "dead").Count())
+                while (i < living.Count())
                 {
+                    if (living[i].getstatus() == "dead")
+                    {
+                        i += 1;
+                        continue;
+                    }
                     bool finished = false;
                     // The prompt repeats until a joker is actually discarded (pickcard returns
-                    // non-null) or the die is rolled.
+                    // a card, not the "defaultcolour" blank) or the die is rolled.
                     while (finished == false)
                     {
-                        str = StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getname() + ", what do you want to do?";
+                        str = living[i].getname() + ", what do you want to do?";
                         ok = "";
                         notok = "Roll die";
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].handcontains(null, "joker") == true)
+                        if (living[i].handcontains(null, "joker") == true)
                         {
                             ok = "Discard";
                         }
@@ -599,16 +613,16 @@ namespace LOTRgame
                         ShowPopupbox.dopopupbox(this, true, null, str, ok, notok, "", "", "", "");
                         if (ShowPopupbox.popupbox1)
                         {
-                            if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].pickcard(this, false, null, "joker", null, false) != null)
+                            if (living[i].pickcard(this, false, null, "joker", null, false).getColour() != "defaultcolour")
                             {
                                 finished = true;
                             }
                         }
                         else
                         {
-                            string sVal = StaticVars.die.rolldie(this, StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getnum());
+                            string sVal = StaticVars.die.rolldie(this, living[i].getnum());
 
-                            StaticVars.die.dodieresult(this, sVal, StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].getnum());
+                            StaticVars.die.dodieresult(this, sVal, living[i].getnum());
                             finished = true;
                         }
                     }

@@ -36,6 +36,7 @@ namespace LOTRgame
         /// </summary>
         private void playcards(int sourceplayer)
         {
+            Player player = StaticVars.players.Find(x => x.getcurrent());
             Card card1 = new Card();
             Card card2 = new Card();
             if (StaticVars.players.Find(x => x.getcurrent()).gethand().Count > 0)
@@ -194,11 +195,17 @@ namespace LOTRgame
                         StaticVars.die.dodieresult(this, gollumdieresult2, StaticVars.players.Find(x => x.getnum() == sourceplayer).getnum());
                     }
                     // Movement goes one square at a time so that processbsquare handles every
-                    // square passed, not just the last one. A card with number 0 moves nothing.
+                    // square passed, not just the last one. A card with number 0 moves nothing,
+                    // and a marker that stays on the last square of its track stops the move, so
+                    // that square is not applied again.
+                    boardsquare lastsquare = StaticVars.currboard.moveline(this, childtype1, 0);
                     for (int i = 1; i < num1 + 1; i++)
                     {
                         DisplayControls.GetControlByName("pichdiscard").BackgroundImage = (Image)resources.GetObject(card1.getIName());
                         boardsquare squareat = StaticVars.currboard.moveline(this, childtype1, 1);
+                        if (squareat == lastsquare)
+                            break;
+                        lastsquare = squareat;
                         processbsquare(squareat);
 
                     }
@@ -206,17 +213,25 @@ namespace LOTRgame
                     // and "defaultcolour" checks skip its movement.
                     if (card2.getColour() != null && card2.getColour() != "defaultcolour")
                     {
+                        lastsquare = StaticVars.currboard.moveline(this, childtype2, 0);
                         for (int i = 1; i < num2 + 1; i++)
                         {
                             DisplayControls.GetControlByName("pichdiscard").BackgroundImage = (Image)resources.GetObject(card2.getIName());
                             boardsquare squareat = StaticVars.currboard.moveline(this, childtype2, 1);
+                            if (squareat == lastsquare)
+                                break;
+                            lastsquare = squareat;
                             processbsquare(squareat);
 
                         }
                     }
                     // The turn ends before any board change is applied, so changegameboard runs
-                    // only after endturn.
-                    endturn();
+                    // only after endturn. A player who died while moving has already handed the
+                    // turn on.
+                    if (player.getcurrent())
+                    {
+                        endturn();
+                    }
                     if (StaticVars.boardchange)
                     {
                         changegameboard(StaticVars.currboard);

@@ -447,11 +447,13 @@ namespace LOTRgame
                 }
                 // Each trade-in may end the game or kill players. The loop stops trading once the
                 // game is over, and it sets gameover itself when no living player remains.
-                for (int l = 0; l < StaticVars.players.FindAll(x => x.getstatus() != "dead").Count(); l++)
+                // The living players are taken as they were before the loop, so the one after a
+                // player who died in the trade-in still trades; the dead are skipped.
+                foreach (Player trader in StaticVars.players.FindAll(x => x.getstatus() != "dead"))
                 {
-                    if(!StaticVars.gameover)
+                    if(!StaticVars.gameover && trader.getstatus() != "dead")
                     {
-                        StaticVars.players.FindAll(x => x.getstatus() != "dead")[l].exchangelifetokens(this);
+                        trader.exchangelifetokens(this);
                         if (!StaticVars.gameover)
                         {
                             if (StaticVars.players.Find(x => x.getstatus() != "dead") == null)
@@ -624,22 +626,23 @@ namespace LOTRgame
             }
             else if (b.getSquareVal() == "1")
             {
-                // Nothing is given when the board has no card for that number.
-                if (StaticVars.SD.getcard(bid, 1) != null)
+                // Nothing is given when the board has no card for that number (a cleared deck
+                // holds "defaultcolour" blanks).
+                if (StaticVars.SD.getcard(bid, 1).getColour() != "defaultcolour")
                 {
                     StaticVars.players.Find(x => x.getcurrent()).addcard(StaticVars.SD.getcard(bid, 1));
                 }
             }
             else if (b.getSquareVal() == "2")
             {
-                if (StaticVars.SD.getcard(bid, 2) != null)
+                if (StaticVars.SD.getcard(bid, 2).getColour() != "defaultcolour")
                 {
                     StaticVars.players.Find(x => x.getcurrent()).addcard(StaticVars.SD.getcard(bid, 2));
                 }
             }
             else if (b.getSquareVal() == "3")
             {
-                if (StaticVars.SD.getcard(bid, 3) != null)
+                if (StaticVars.SD.getcard(bid, 3).getColour() != "defaultcolour")
                 {
                     StaticVars.players.Find(x => x.getcurrent()).addcard(StaticVars.SD.getcard(bid, 3));
                 }

@@ -228,25 +228,26 @@ namespace LOTRgame
                     if (StaticVars.gameover==false) { sender.gameover(); }
                 }
             }
-            // Only players whose status is not "dead" are checked, and the check stops acting once
+            // Only players whose status is not "dead" are checked, as they were before the loop (one
+            // caught on the way does not hide the next), and the check stops acting once
             // StaticVars.gameover is true.
-            for (int count = 0; count < StaticVars.players.FindAll(x => x.getstatus() != "dead").Count(); count++)
+            foreach (Player hobbit in StaticVars.players.FindAll(x => x.getstatus() != "dead"))
             {
-                if (StaticVars.gameover == false)
+                if (StaticVars.gameover == false && hobbit.getstatus() != "dead")
                 {
                     // A player is caught once the enemy is strictly behind them. Enemy at 6 and
                     // player at 7 gives 6 <= 6, so the player is caught. Player at 6 gives 6 <= 5,
                     // so sharing a square is not a catch.
-                    if (StaticVars.sauronpos <= StaticVars.players.FindAll(x => x.getstatus() != "dead")[count].getcurrpos() - 1)
+                    if (StaticVars.sauronpos <= hobbit.getcurrpos() - 1)
                     {
                         // Catching the ring bearer ends the whole game instead of removing just
                         // that player.
-                        if (StaticVars.players.FindAll(x => x.getstatus() != "dead")[count].getringbearer())
+                        if (hobbit.getringbearer())
                         {
                             sender.gameover();
                         }
                         else {
-                            StaticVars.players.FindAll(x => x.getstatus() != "dead")[count].killplayer();
+                            hobbit.killplayer();
                         }
                     }
                 }

@@ -558,8 +558,8 @@ namespace LOTRgame
                         bool travellingvalid = false;
                         // A type is flagged when its track sits one below its maximum. Boards 1
                         // and 3 always flag friendship, and board 2 always flags hiding. The loops
-                        // below take flagged types out of the offer, but player 1's white cards
-                        // stay.
+                        // below take flagged types out of the offer (each removal steps back so
+                        // the next card is checked too), but player 1's white cards stay.
                         if (StaticVars.currboard.tline.getcurrpos() == StaticVars.currboard.tline.getmax() - 1)
                         {
                             travellingvalid = true;
@@ -586,7 +586,7 @@ namespace LOTRgame
                             {
                                 if (num != 1 || (num == 1 && valid[i].getColour() != "white"))
                                 {
-                                    valid.Remove(valid[i]);
+                                    valid.RemoveAt(i--);
                                 }
                             }
                         }
@@ -596,7 +596,7 @@ namespace LOTRgame
                             {
                                 if (num != 1 || (num == 1 && valid[i].getColour() != "white"))
                                 {
-                                    valid.Remove(valid[i]);
+                                    valid.RemoveAt(i--);
                                 }
                             }
                         }
@@ -606,7 +606,7 @@ namespace LOTRgame
                             {
                                 if (num != 1 || (num == 1 && valid[i].getColour() != "white"))
                                 {
-                                    valid.Remove(valid[i]);
+                                    valid.RemoveAt(i--);
                                 }
                             }
                         }
@@ -667,7 +667,7 @@ namespace LOTRgame
         }
         /// <summary>
         /// Offers only hands[0] from gethand. When pc is true, the flagged track types are also
-        /// taken out of that list before the popup.
+        /// moved from that list to hands[1] before the popup, so they stay in the hand.
         /// </summary>
         public Card pickcard(LOTRgame sender, string notcolour, bool pc, bool allowgoback)
         {
@@ -714,7 +714,8 @@ namespace LOTRgame
                         {
                             if (num != 1 || (num == 1 && hands[0][i].getColour() != "white"))
                             {
-                                hands[0].Remove(hands[0][i]);
+                                hands[1].Add(hands[0][i]);
+                                hands[0].RemoveAt(i--);
                             }
                         }
                     }
@@ -724,7 +725,8 @@ namespace LOTRgame
                         {
                             if (num != 1 || (num == 1 && hands[0][i].getColour() != "white"))
                             {
-                                hands[0].Remove(hands[0][i]);
+                                hands[1].Add(hands[0][i]);
+                                hands[0].RemoveAt(i--);
                             }
                         }
                     }
@@ -734,7 +736,8 @@ namespace LOTRgame
                         {
                             if (num != 1 || (num == 1 && hands[0][i].getColour() != "white"))
                             {
-                                hands[0].Remove(hands[0][i]);
+                                hands[1].Add(hands[0][i]);
+                                hands[0].RemoveAt(i--);
                             }
                         }
                     }
@@ -829,7 +832,8 @@ namespace LOTRgame
                         {
                             if (num != 1 || (num == 1 && hands[0][i].getColour() != "white"))
                             {
-                                hands[0].Remove(hands[0][i]);
+                                hands[1].Add(hands[0][i]);
+                                hands[0].RemoveAt(i--);
                             }
                         }
                     }
@@ -839,7 +843,8 @@ namespace LOTRgame
                         {
                             if (num != 1 || (num == 1 && hands[0][i].getColour() != "white"))
                             {
-                                hands[0].Remove(hands[0][i]);
+                                hands[1].Add(hands[0][i]);
+                                hands[0].RemoveAt(i--);
                             }
                         }
                     }
@@ -849,7 +854,8 @@ namespace LOTRgame
                         {
                             if (num != 1 || (num == 1 && hands[0][i].getColour() != "white"))
                             {
-                                hands[0].Remove(hands[0][i]);
+                                hands[1].Add(hands[0][i]);
+                                hands[0].RemoveAt(i--);
                             }
                         }
                     }
