@@ -88,11 +88,12 @@ namespace LOTRgame
             List<Card> jfhands = new List<Card>();
             List<Card> h1 = StaticVars.players[0].gethand();
             List<List<Card>> hands = new List<List<Card>>();
-            // Starts at 1 because the hand of players[0] is tallied separately below, where white
-            // cards also count.
-            for (int i = 1; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+            // Player number 1's hand is left out here because it is tallied separately below
+            // (from players[0]), where white cards also count.
+            for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
             {
-                hands.Add(StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].gethand());
+                if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum() != 1)
+                    hands.Add(StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].gethand());
             }
             for (int a = 0; a < hands.Count(); a++)
             {
@@ -136,9 +137,10 @@ namespace LOTRgame
                     j++;
                 }
             }
-            // Both tallies must be at least 1. Worked: one friendship card and one joker across
-            // the group give f = 2 and j = 1, so the discard is offered.
-            if (f > 0 && j > 0)
+            // Two cards are needed, one of them a joker. Worked: one friendship card and one joker
+            // across the group give f = 2 and j = 1, so the discard is offered; a single joker
+            // gives f = 1 and j = 1, and is not enough.
+            if (f > 1 && j > 0)
             {
                 button1 = "Discard symbols";
                 button2 = "Sauron";
@@ -270,11 +272,18 @@ namespace LOTRgame
             img = (Image)DisplayControls.resources.GetObject("tiles_event");
             // The live list is rebuilt with FindAll on every access. a is an index into that list,
             // not a seat number.
-            for (int a = 0; a < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); a++)
+            // The living players as they were before the loop; one who dies on the way does not
+            // hide the next, and is skipped himself.
+            List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
+            for (int a = 0; a < living.Count(); a++)
             {
+                if (living[a].getstatus() == "dead")
+                {
+                    continue;
+                }
                 message = "(Each player: discard hiding otherwise roll die)";
                 int found = 0;
-                List<Card> h = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[a].gethand();
+                List<Card> h = living[a].gethand();
                 for (int i = 0; i < h.Count(); i++)
                 {
                     if (h[i].getType() == "hiding") { found++; }
@@ -284,7 +293,7 @@ namespace LOTRgame
                     // so the extra count does not change which buttons appear.
                     if (a == 0 && (h[i].getType() == "hiding" || h[i].getType() == "joker" || h[i].getColour() == "white")) { found++; }
                 }
-                message += "\r\nWhat would you like to do, " + StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[a].getname() + "?";
+                message += "\r\nWhat would you like to do, " + living[a].getname() + "?";
                 if (found > 0)
                 {
                     button1 = "Discard symbol";
@@ -302,13 +311,13 @@ namespace LOTRgame
                 // Any answer other than the discard button is taken as rolling the die.
                 if (ShowPopupbox.popupbox1)
                 {
-                    StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[a].pickcard(sender, false, null, "hiding", null, false);
+                    living[a].pickcard(sender, false, null, "hiding", null, false);
                 }
                 else
                 {
                     // getnum, not the list index, tells the die which player rolled.
-                    string result = StaticVars.die.rolldie(sender, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[a].getnum());
-                    StaticVars.die.dodieresult(sender, result, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[a].getnum());
+                    string result = StaticVars.die.rolldie(sender, living[a].getnum());
+                    StaticVars.die.dodieresult(sender, result, living[a].getnum());
                 }
             }
         }
@@ -363,6 +372,8 @@ namespace LOTRgame
                 {
                     StaticVars.players.Find(delegate (Player x) { return x.getcurrent(); }).pickcard(sender, false, null, d.getType(), null, false);
                 }
+                // The reward for the discard.
+                StaticVars.players.Find(delegate (Player x) { return x.getcurrent(); }).addcard(StaticVars.SD.getcard(1, 2));
             }
             else
             {
@@ -415,9 +426,10 @@ namespace LOTRgame
             List<Card> jhands = new List<Card>();
             List<Card> h1 = StaticVars.players[0].gethand();
             List<List<Card>> hands = new List<List<Card>>();
-            for (int i = 1; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+            for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
             {
-                hands.Add(StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].gethand());
+                if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum() != 1)
+                    hands.Add(StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].gethand());
             }
             for (int a = 0; a < hands.Count(); a++)
             {
@@ -563,10 +575,17 @@ namespace LOTRgame
             else
             {
                 // Each roll uses the player's own number, not the loop index.
-                for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+                // The living players as they were before the loop; one who dies on the way does not
+                // hide the next, and is skipped himself.
+                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
+                for (int i = 0; i < living.Count(); i++)
                 {
-                    string air = StaticVars.die.rolldie(sender, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum());
-                    StaticVars.die.dodieresult(sender, air, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum());
+                    if (living[i].getstatus() == "dead")
+                    {
+                        continue;
+                    }
+                    string air = StaticVars.die.rolldie(sender, living[i].getnum());
+                    StaticVars.die.dodieresult(sender, air, living[i].getnum());
                 }
             }
         }
@@ -590,6 +609,8 @@ namespace LOTRgame
             {
                 h = new List<Card>();
                 h = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[a].gethand();
+                // Each player's symbols are counted from 0.
+                y = 0;
                 for (int i = 0; i < h.Count(); i++)
                 {
                     // A card qualifies if it is friendship, fighting or joker, or if it is white
@@ -685,7 +706,11 @@ namespace LOTRgame
             if (ShowPopupbox.popupbox1 == true)
             {
                 Card c = StaticVars.SD.getcard(2, 4);
-                StaticVars.players.Find(delegate (Player n) { return n.getcurrent(); }).addcard(c);
+                // A cleared Helm's Deep deck holds only "defaultcolour" blanks.
+                if (c.getColour() != "defaultcolour")
+                {
+                    StaticVars.players.Find(delegate (Player n) { return n.getcurrent(); }).addcard(c);
+                }
             }
             else
             {
@@ -763,8 +788,6 @@ namespace LOTRgame
                 button1 = "";
                 button2 = "Roll die";
             }
-            button1 = "Discard symbols";
-            button2 = "Roll die";
             ShowPopupbox.resettextbuttons();
             ShowPopupbox.dopopupbox(sender, true, img, message, button1, button2, "", "", "", "");
             if (ShowPopupbox.popupbox1 == true)
@@ -781,10 +804,17 @@ namespace LOTRgame
             else
             {
                 // Every living player rolls for themselves, using their own number.
-                for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+                // The living players as they were before the loop; one who dies on the way does not
+                // hide the next, and is skipped himself.
+                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
+                for (int i = 0; i < living.Count(); i++)
                 {
-                    string result = StaticVars.die.rolldie(sender, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum());
-                    StaticVars.die.dodieresult(sender, result, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum());
+                    if (living[i].getstatus() == "dead")
+                    {
+                        continue;
+                    }
+                    string result = StaticVars.die.rolldie(sender, living[i].getnum());
+                    StaticVars.die.dodieresult(sender, result, living[i].getnum());
                 }
             }
         }
@@ -1006,8 +1036,6 @@ namespace LOTRgame
                 button1 = "";
                 button2 = "Nevermind";
             }
-            button1 = "Discard shields";
-            button2 = "Nothing";
             
             ShowPopupbox.resettextbuttons();
             ShowPopupbox.dopopupbox(sender, true, img, message, button1, button2, "", "", "", "");
@@ -1245,7 +1273,7 @@ namespace LOTRgame
             {
                 if (h[j].getType() != d.getType() && h[j].getType() != "joker")
                 {
-                    if (StaticVars.players.Find(delegate (Player n) { return n.getcurrent(); }).getnum() != 1 || (h[j].getType() != d.getType() && h[j].getType() != "joker" && h[j].getColour() != "white"))
+                    if (StaticVars.players.Find(delegate (Player n) { return n.getringbearer(); }).getnum() != 1 || (h[j].getType() != d.getType() && h[j].getType() != "joker" && h[j].getColour() != "white"))
                     {
                         continue;
                     }
@@ -1281,13 +1309,26 @@ namespace LOTRgame
                 {
                     StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }).pickcard(sender, false, null, d.getType(), null, false);
                 }
+                // The step back, for a ring-bearer past the first square.
+                Player bearer = StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); });
+                if (bearer.getcurrpos() > 1)
+                {
+                    StaticVars.lboard.moveline(sender, bearer.getnum().ToString(), -1);
+                }
             }
             else
             {
-                for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+                // The living players as they were before the loop; one who dies on the way does not
+                // hide the next, and is skipped himself.
+                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
+                for (int i = 0; i < living.Count(); i++)
                 {
-                    string result = StaticVars.die.rolldie(sender, StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }).getnum());
-                    StaticVars.die.dodieresult(sender, result, StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }).getnum());
+                    if (living[i].getstatus() == "dead")
+                    {
+                        continue;
+                    }
+                    string result = StaticVars.die.rolldie(sender, living[i].getnum());
+                    StaticVars.die.dodieresult(sender, result, living[i].getnum());
                 }
             }
         }
@@ -1326,9 +1367,10 @@ namespace LOTRgame
             List<Card> jhands = new List<Card>();
             List<Card> h1 = StaticVars.players[0].gethand();
             List<List<Card>> hands = new List<List<Card>>();
-            for (int i = 1; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+            for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
             {
-                hands.Add(StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].gethand());
+                if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum() != 1)
+                    hands.Add(StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].gethand());
             }
             for (int a = 0; a < hands.Count(); a++)
             {
@@ -1464,7 +1506,7 @@ namespace LOTRgame
                         if (ShowPopupbox.popupbox1 == true)
                         {
                             // A step of -1 moves the marker one place back.
-                            StaticVars.lboard.moveline(sender, (j + 1).ToString(), -1);
+                            StaticVars.lboard.moveline(sender, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getnum().ToString(), -1);
                         }
                         else
                         {
@@ -1502,8 +1544,9 @@ namespace LOTRgame
                 }
             }
             // Only living hands are searched here. The discard below looks for the holder among
-            // all players.
-            if (allmhands.IndexOf(StaticVars.SD.getcard(4, 3)) > -1)
+            // all players. The card is found by its name, as a loaded game holds other Card
+            // objects than SD.
+            if (allmhands.Find(o => o.getName() == "Eowyn") != null)
             {
                 button1 = "Discard Eowyn";
                 button2 = "Roll die";
@@ -1519,7 +1562,7 @@ namespace LOTRgame
             ShowPopupbox.dopopupbox(sender, true, img, message, button1, button2, "", "", "", "");
             if (ShowPopupbox.popupbox1 == true)
             {
-                StaticVars.players.Find(delegate (Player x) { return x.gethand().IndexOf(StaticVars.SD.getcard(4, 3)) > -1; }).discard(StaticVars.SD.getcard(4, 3));
+                StaticVars.players.Find(m => m.handcontains("Eowyn")).discard(StaticVars.players.Find(m => m.handcontains("Eowyn")).gethand().Find(o => o.getName() == "Eowyn"));
                 for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
                 {
                     StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].dopickup();
@@ -1527,10 +1570,17 @@ namespace LOTRgame
             }
             else
             {
-                for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+                // The living players as they were before the loop; one who dies on the way does not
+                // hide the next, and is skipped himself.
+                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
+                for (int i = 0; i < living.Count(); i++)
                 {
-                    string result = StaticVars.die.rolldie(sender, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum());
-                    StaticVars.die.dodieresult(sender, result, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getnum());
+                    if (living[i].getstatus() == "dead")
+                    {
+                        continue;
+                    }
+                    string result = StaticVars.die.rolldie(sender, living[i].getnum());
+                    StaticVars.die.dodieresult(sender, result, living[i].getnum());
                 }
             }
         }
@@ -1541,28 +1591,35 @@ namespace LOTRgame
             img = (Image)DisplayControls.resources.GetObject("tiles_event");
             message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)";
             bool active = true;
-            for (int j = 0; j < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); j++)
+            // The living players as they were before the loop; one who dies on the way does not
+            // hide the next, and is skipped himself.
+            List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
+            for (int j = 0; j < living.Count(); j++)
             {
+                if (living[j].getstatus() == "dead")
+                {
+                    continue;
+                }
                 if (!StaticVars.gameover)
                 {
                     active = true;
                     message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)";
-                    message += "\r\nWhat would you like to do, " + StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getname() + "?";
+                    message += "\r\nWhat would you like to do, " + living[j].getname() + "?";
                     // The die option needs at least two cards in hand, because two cards are
                     // discarded after the roll. Worked: one heart and one card offers only
                     // "Discard heart". No heart and one card means death.
-                    if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].gethearts() > 0 && StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].gethand().Count > 1)
+                    if (living[j].gethearts() > 0 && living[j].gethand().Count > 1)
                     {
                         button1 = "Discard heart";
                         button2 = "Roll die";
                     }
-                    else if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].gethand().Count > 1)
+                    else if (living[j].gethand().Count > 1)
                     {
                         message += " (Sorry, you don't have a heart token.)";
                         button1 = "";
                         button2 = "Roll die";
                     }
-                    else if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].gethearts() > 0)
+                    else if (living[j].gethearts() > 0)
                     {
                         message += " (Sorry, you don't have enough cards.)";
                         button1 = "Discard heart";
@@ -1570,10 +1627,10 @@ namespace LOTRgame
                     }
                     else
                     {
-                        message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)" + "\r\n" + StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getname() + ", you can't meet either condition; you're dead!";
+                        message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)" + "\r\n" + living[j].getname() + ", you can't meet either condition; you're dead!";
                         ShowPopupbox.resettextbuttons();
                         ShowPopupbox.dopopupbox(sender, true, img, message, "Okay", "", "", "", "", "");
-                        StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].killplayer();
+                        living[j].killplayer();
                         if (StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }) == null)
                         {
                             sender.gameover();
@@ -1589,15 +1646,19 @@ namespace LOTRgame
                         // Any answer other than button 1 is taken as the die.
                         if (ShowPopupbox.popupbox1)
                         {
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].addheart(-1);
+                            living[j].addheart(-1);
                         }
                         else
                         {
-                            string result = StaticVars.die.rolldie(sender, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getnum());
-                            StaticVars.die.dodieresult(sender, result, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getnum());
-                            // Called twice with no type given, once for each card to discard.
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].pickcard(sender, false, null, null, null, false);
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].pickcard(sender, false, null, null, null, false);
+                            string result = StaticVars.die.rolldie(sender, living[j].getnum());
+                            StaticVars.die.dodieresult(sender, result, living[j].getnum());
+                            // Called twice with no type given, once for each card to discard,
+                            // unless the roll killed him.
+                            if (living[j].getstatus() != "dead")
+                            {
+                                living[j].pickcard(sender, false, null, null, null, false);
+                                living[j].pickcard(sender, false, null, null, null, false);
+                            }
                         }
                     }
                 }
@@ -1609,25 +1670,32 @@ namespace LOTRgame
             bool active = true;
             img = (Image)DisplayControls.resources.GetObject("tiles_event");
             message = "(Each player: discard sun token otherwise roll die and discard 2 cards)";
-            for (int j = 0; j < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); j++)
+            // The living players as they were before the loop; one who dies on the way does not
+            // hide the next, and is skipped himself.
+            List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
+            for (int j = 0; j < living.Count(); j++)
             {
+                if (living[j].getstatus() == "dead")
+                {
+                    continue;
+                }
                 if (!StaticVars.gameover)
                 {
                     active = true;
                     message = "(Each player: discard sun token otherwise roll die and discard 2 cards)";
-                    message += "\r\nWhat would you like to do, " + StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getname() + "?";
-                    if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getsuns() > 0 && StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].gethand().Count > 1)
+                    message += "\r\nWhat would you like to do, " + living[j].getname() + "?";
+                    if (living[j].getsuns() > 0 && living[j].gethand().Count > 1)
                     {
                         button1 = "Discard sun";
                         button2 = "Roll die";
                     }
-                    else if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].gethand().Count > 1)
+                    else if (living[j].gethand().Count > 1)
                     {
                         message += " (Sorry, you don't have a sun token.)";
                         button1 = "";
                         button2 = "Roll die";
                     }
-                    else if (StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getsuns() > 0)
+                    else if (living[j].getsuns() > 0)
                     {
                         message += " (Sorry, you don't have enough cards.)";
                         button1 = "Discard sun";
@@ -1635,10 +1703,10 @@ namespace LOTRgame
                     }
                     else
                     {
-                        message = "(Each player: Discard sun token otherwise roll die and discard 2 cards)" + "\r\n" + StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getname() + ", you can't meet either condition; you're dead!";
+                        message = "(Each player: Discard sun token otherwise roll die and discard 2 cards)" + "\r\n" + living[j].getname() + ", you can't meet either condition; you're dead!";
                         ShowPopupbox.resettextbuttons();
                         ShowPopupbox.dopopupbox(sender, true, img, message, "Okay", "", "", "", "", "");
-                        StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].killplayer();
+                        living[j].killplayer();
                         if (StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }) == null)
                         {
                             sender.gameover();
@@ -1651,14 +1719,17 @@ namespace LOTRgame
                         ShowPopupbox.dopopupbox(sender, true, img, message, button1, button2, "", "", "", "");
                         if (ShowPopupbox.popupbox1)
                         {
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].addsun(-1);
+                            living[j].addsun(-1);
                         }
                         else
                         {
-                            string result = StaticVars.die.rolldie(sender, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getnum());
-                            StaticVars.die.dodieresult(sender, result, StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].getnum());
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].pickcard(sender, false, null, null, null, false);
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[j].pickcard(sender, false, null, null, null, false);
+                            string result = StaticVars.die.rolldie(sender, living[j].getnum());
+                            StaticVars.die.dodieresult(sender, result, living[j].getnum());
+                            if (living[j].getstatus() != "dead")
+                            {
+                                living[j].pickcard(sender, false, null, null, null, false);
+                                living[j].pickcard(sender, false, null, null, null, false);
+                            }
                         }
                     }
                 }

@@ -18,6 +18,7 @@ namespace LOTRgame.Tests
         static Timer timer;
         static int clicks;
         static bool pending;
+        static int stuck;
         /// <summary>The message of every dialog answered, in order.</summary>
         public static List<string> Seen = new List<string>();
         static readonly string[] notanswers = { "<", ">", "Previous", "Next", "Check cards" };
@@ -67,7 +68,14 @@ namespace LOTRgame.Tests
             Button pick = answers.Count > 0 ? buttons.FirstOrDefault(b => b.Text == answers.Peek()) : null;
             if (pick != null) answers.Dequeue();
             else pick = buttons.FirstOrDefault(b => !notanswers.Contains(b.Text));
-            if (pick == null) { f.Close(); return; }
+            // A dialog with no button leaves the player stuck; the game would only open it again.
+            if (pick == null)
+            {
+                if (++stuck > 20) { Console.WriteLine("dialog with no button: " + Seen.Last()); Environment.Exit(3); }
+                f.Close();
+                return;
+            }
+            stuck = 0;
             pending = true;
             f.BeginInvoke((Action)(() => { pending = false; pick.PerformClick(); }));
         }
@@ -105,6 +113,17 @@ namespace LOTRgame.Tests
         public static void Die(params string[] faces)
         {
             typeof(Dice).GetField("drng", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(StaticVars.die, new Fixed(faces.Select(f => Array.IndexOf(StaticVars.die.numdice, f))));
+        }
+
+        /// <summary>Puts a card on top of the hobbit deck, to be revealed next.</summary>
+        public static void Reveal(Card c)
+        {
+            ((List<Card>)typeof(HobbitDeck).GetField("HDeck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(StaticVars.HD)).Insert(0, c);
+        }
+
+        public static List<Card> Cards(int n, string colour, string type)
+        {
+            return Enumerable.Range(0, n).Select(i => Card(colour, type)).ToList();
         }
 
         class Fixed : Random
