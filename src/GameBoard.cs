@@ -398,8 +398,16 @@ namespace LOTRgame
         internal void loadData(List<string> v, LOTRgame game)
         {
             boardID = System.Convert.ToInt32(v[0]);
-            // Re-running the init method rebuilds every line with its first square marked current.
-            // The saved positions below are then applied on top of that.
+            // The lines and event pictures of the board that was there before are dropped, so a
+            // line the loaded board does not use stays empty. Running the init method then
+            // rebuilds every line it uses with its first square marked current, and the saved
+            // positions below are applied on top of that.
+            eline = new boardline();
+            filine = new boardline();
+            hline = new boardline();
+            tline = new boardline();
+            frline = new boardline();
+            eventdetlocs = new List<eventdetsquare>();
             switch (boardID)
             {
                 case (1):

@@ -219,8 +219,14 @@ namespace LOTRgame
         internal void loadData(List<string> s)
         {
             // Expects the lines without the "LOTRf" header; a header line would be parsed as a
-            // Moria card and throw. Cards are appended to the lists the constructor already
-            // filled, and none is cleared first.
+            // Moria card and throw. The decks the constructor filled are emptied first, so they
+            // hold exactly the saved cards.
+            SDeckmoria = new List<Card>();
+            SDeckrivendell = new List<Card>();
+            SDecklothlorien = new List<Card>();
+            SDeckhelmsdeep = new List<Card>();
+            SDeckshelobslair = new List<Card>();
+            SDeckmordor = new List<Card>();
             Card lc = new Card();
             List<string> c = new List<string>();
             List<string> r = new List<string>();

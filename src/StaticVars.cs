@@ -65,6 +65,7 @@ namespace LOTRgame
             currevent = Convert.ToInt32(varunstring[6]);
             currphase = varunstring[7];
             DisplayControls.GetControlByName("labelphase").Text = currphase;
+            DisplayControls.showgandalfcards();
 
             // A loaded game starts as not over; loadplayerdata sets gameover again if every player
             // is dead.
@@ -188,7 +189,7 @@ namespace LOTRgame
             for (int i = 0; i < playercount; i++)
             {
                 // loadData runs after setnum, setname and the display calls, so whatever it sets
-                // is applied last.
+                // is applied last; the token labels are shown again after it.
                 players.Add(new Player());
                 players[i].setnum(i + 1);
                 players[i].setname();
@@ -204,6 +205,8 @@ namespace LOTRgame
                     players[3].loadData(player4data);
                 if (i == 4)
                     players[4].loadData(player5data);
+                // The token labels are shown from the loaded values.
+                players[i].disptokens(i + 1);
             }
 
             DisplayControls.updatebuttons();

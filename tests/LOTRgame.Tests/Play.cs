@@ -61,13 +61,21 @@ namespace LOTRgame.Tests
             Control msg = All(f).FirstOrDefault(c => c.Name == "labelmessage");
             Seen.Add(msg == null ? f.Text : msg.Text);
             List<Button> buttons = All(f).OfType<Button>().Where(b => b.Visible).ToList();
-            // "X" closes the dialog with the window's X.
-            if (answers.Count > 0 && answers.Peek() == "X") { answers.Dequeue(); f.Close(); return; }
-            // The click is posted, so this Tick returns first: Mono does not run a timer's Tick
-            // again while it is still running, and a click may open the next modal dialog.
-            Button pick = answers.Count > 0 ? buttons.FirstOrDefault(b => b.Text == answers.Peek()) : null;
-            if (pick != null) answers.Dequeue();
-            else pick = buttons.FirstOrDefault(b => !notanswers.Contains(b.Text));
+            Button pick;
+            if (!(f is popupbox || f is popupboxcards || f is LOTRmenu))
+            {
+                // A file dialog: the next answer is the file name, typed into its name box.
+                All(f).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = answers.Dequeue();
+                pick = buttons.First(b => b.Text == "Save" || b.Text == "Open");
+            }
+            else
+            {
+                // "X" closes the dialog with the window's X.
+                if (answers.Count > 0 && answers.Peek() == "X") { answers.Dequeue(); f.Close(); return; }
+                pick = answers.Count > 0 ? buttons.FirstOrDefault(b => b.Text == answers.Peek()) : null;
+                if (pick != null) answers.Dequeue();
+                else pick = buttons.FirstOrDefault(b => !notanswers.Contains(b.Text));
+            }
             // A dialog with no button leaves the player stuck; the game would only open it again.
             if (pick == null)
             {
@@ -76,6 +84,8 @@ namespace LOTRgame.Tests
                 return;
             }
             stuck = 0;
+            // The click is posted, so this Tick returns first: Mono does not run a timer's Tick
+            // again while it is still running, and a click may open the next modal dialog.
             pending = true;
             f.BeginInvoke((Action)(() => { pending = false; pick.PerformClick(); }));
         }

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xunit;
+using static LOTRgame.Tests.Play;
+
+namespace LOTRgame.Tests
+{
+    public class SaveLoadTests
+    {
+        static List<string> State()
+        {
+            var all = new List<string>(StaticVars.HD.getString());
+            all.AddRange(StaticVars.SD.getString());
+            foreach (Player p in StaticVars.players) all.AddRange(p.getString());
+            all.AddRange(StaticVars.currboard.getString());
+            all.AddRange(StaticVars.lboard.getString());
+            all.AddRange(StaticVars.etiles.getString());
+            all.AddRange(StaticVars.bigshields.getString());
+            all.Add(StaticVars.gandalf5 + " " + StaticVars.sauronpos);
+            return all;
+        }
+
+        [Fact]
+        public void GameSavedOnHelmsDeepLoadsBackAfterARestart()
+        {
+            var game = NewGame(3);
+            P(1).sethand(new List<Card> { Card("grey", "fighting") });
+            StaticVars.currboard.moveline(game, "fighting", 9);
+            Die();
+            Script("select");
+            Click("buttonpcp1");
+            Assert.Equal(2, StaticVars.currboard.getBoardID());
+            Current.addshield(5);
+            Script("Persistence");
+            Click("buttoncgp" + Current.getnum());
+            P(2).addheart();
+            P(3).addshield(2);
+            StaticVars.SD.cleardeck("helmsdeep");
+            List<string> saved = State();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lotr");
+            Script("Save game", file);
+            Click("buttonMENU");
+            Assert.True(File.Exists(file));
+
+            NewGame(2);
+            var gandalf5 = DisplayControls.GetControlByName("picgandalf5").BackgroundImage;
+            Script("Load game", file);
+            new LOTRgame();
+            Assert.Equal(saved, State());
+            Assert.Equal("1", DisplayControls.GetControlByName("labelheartsp2").Text);
+            Assert.Equal(StaticVars.currboard.eventdetlocs[0].location, DisplayControls.GetControlByName("pice1").Location);
+            Assert.NotSame(gandalf5, DisplayControls.GetControlByName("picgandalf5").BackgroundImage);
+        }
+    }
+}
