@@ -44,10 +44,11 @@ namespace LOTRgame.Tests
             Click("buttonMENU");
             Assert.True(File.Exists(file));
 
+            // the program started again, with a new game on the board, then Load game
             NewGame(2);
             var gandalf5 = DisplayControls.GetControlByName("picgandalf5").BackgroundImage;
             Script("Load game", file);
-            new LOTRgame();
+            Click("buttonMENU");
             Assert.Equal(saved, State());
             Assert.Equal("1", DisplayControls.GetControlByName("labelheartsp2").Text);
             Assert.Equal(StaticVars.currboard.eventdetlocs[0].location, DisplayControls.GetControlByName("pice1").Location);
