@@ -31,9 +31,11 @@ namespace LOTRgame
             panel.Controls.Add(makebutton("New game", () => ButtonnewgameClicked?.Invoke(this, game)));
             panel.Controls.Add(makebutton("Save game", () => ButtonsaveClicked?.Invoke(this, EventArgs.Empty)));
             panel.Controls.Add(makebutton("Load game", () => ButtonloadClicked?.Invoke(this, game)));
-            panel.Controls.Add(makebutton("Quit", () => ButtonquitClicked?.Invoke(this, EventArgs.Empty)));
+            panel.Controls.Add(makebutton("Quit", () => quit = true));
             Controls.Add(panel);
         }
+
+        private bool quit;
 
         private Button makebutton(string text, Action raise)
         {
@@ -45,6 +47,17 @@ namespace LOTRgame
                 Close();
             };
             return b;
+        }
+
+        // Quit is raised once the menu has closed: its modal loop has ended, so the quit ends the
+        // program's own message loop and not the menu's.
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (quit)
+            {
+                ButtonquitClicked?.Invoke(this, EventArgs.Empty);
+            }
         }
     }
 }

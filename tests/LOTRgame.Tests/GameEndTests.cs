@@ -18,6 +18,10 @@ namespace LOTRgame.Tests
             Assert.Contains("Frodo Sam", record);
             game.loadhalloffamerecord();
             Assert.Contains(record, DisplayControls.GetControlByName("tboxhalloffame").Text);
+            Click("pichalloffame");
+            Assert.False(Shown("tboxhalloffame"));
+            Click("piclotrhof");
+            Assert.True(Shown("tboxhalloffame"));
         }
 
         [Fact]
@@ -33,6 +37,19 @@ namespace LOTRgame.Tests
             Assert.DoesNotContain(Seen, s => s.StartsWith("You win!"));
             // playcards ends the turn after the move that ended the game
             game.endturn();
+        }
+
+        [Fact]
+        public void RingDestroyedByTheFirstSurvivingRollWinsSixtyPointsMore()
+        {
+            var game = NewGame(2);
+            P(2).addshield(4);
+            Die("B", "B");
+            Script();
+            game.processbsquare(Square("BD"));
+            Assert.Contains("Your final score is: 64", Seen.Single(s => s.StartsWith("You win!")));
+            Assert.True(StaticVars.gameover);
+            Assert.Contains("64 ", DisplayControls.GetControlByName("tboxhalloffame").Text.Split('\n').Last());
         }
 
         [Fact]

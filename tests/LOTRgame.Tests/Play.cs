@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,6 +22,8 @@ namespace LOTRgame.Tests
         static int stuck;
         /// <summary>The message of every dialog answered, in order.</summary>
         public static List<string> Seen = new List<string>();
+        /// <summary>The picture of every dialog answered (null where it has none), in order.</summary>
+        public static List<Image> Pictures = new List<Image>();
         static readonly string[] notanswers = { "<", ">", "Previous", "Next", "Check cards" };
 
         public static void Script(params string[] a)
@@ -28,6 +31,7 @@ namespace LOTRgame.Tests
             answers.Clear();
             foreach (string s in a) answers.Enqueue(s);
             Seen.Clear();
+            Pictures.Clear();
             clicks = 0;
             if (timer == null)
             {
@@ -56,13 +60,14 @@ namespace LOTRgame.Tests
         static void Tick(object sender, EventArgs e)
         {
             Form f = Top();
-            if (pending || f == null || f is rulebook) return;
+            if (pending || f == null) return;
             if (++clicks > 3000) { Console.WriteLine("dialogs never end: " + string.Join(" | ", Seen.Skip(Seen.Count - 5))); Environment.Exit(3); }
-            Control msg = All(f).FirstOrDefault(c => c.Name == "labelmessage");
+            Control msg = All(f).FirstOrDefault(c => c.Name == "labelmessage" || c.Name == "labelpage");
             Seen.Add(msg == null ? f.Text : msg.Text);
+            Pictures.Add(All(f).OfType<PictureBox>().Select(p => p.Image).FirstOrDefault());
             List<Button> buttons = All(f).OfType<Button>().Where(b => b.Visible).ToList();
             Button pick;
-            if (!(f is popupbox || f is popupboxcards || f is LOTRmenu))
+            if (!(f is popupbox || f is popupboxcards || f is LOTRmenu || f is rulebook))
             {
                 // A file dialog: the next answer is the file name, typed into its name box.
                 All(f).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = answers.Dequeue();
@@ -94,6 +99,8 @@ namespace LOTRgame.Tests
         /// remaining answers (then the first buttons) play Bag End and Rivendell.</summary>
         public static Game NewGame(int players, params string[] more)
         {
+            // The windows of earlier tests would slow every later dialog down.
+            foreach (Game old in Application.OpenForms.OfType<Game>().ToList()) old.Dispose();
             Script(new[] { "New game", "Okay!", players.ToString(), "Let's go!" }.Concat(more).ToArray());
             Game game = new Game();
             // The dice of Bag End and Rivendell moved the markers: each test starts from the first squares.
@@ -142,6 +149,8 @@ namespace LOTRgame.Tests
             public Fixed(IEnumerable<int> n) { next = new Queue<int>(n); }
             public override int Next(int max) { return next.Count > 0 ? next.Dequeue() : max - 1; }
         }
+
+        public static boardsquare Square(string value) { return new boardsquare(new KeyValuePair<int, int>(0, 0), value); }
 
         public static Card Card(string colour, string type, int num = 1, string name = "")
         {

@@ -6,8 +6,6 @@ namespace LOTRgame.Tests
 {
     public class TurnTests
     {
-        static boardsquare Square(string value) { return new boardsquare(new KeyValuePair<int, int>(0, 0), value); }
-
         [Fact]
         public void PlayedCardMovesItsTrackOnceToTheEndAndKeepsCardsOfFinishedTracks()
         {
