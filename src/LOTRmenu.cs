@@ -18,14 +18,7 @@ namespace LOTRgame
 
         public LOTRmenu(LOTRgame game)
         {
-            Text = "Menu";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            popupbox.setupdialog(this, "Menu");
 
             FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(20) };
             panel.Controls.Add(makebutton("New game", () => ButtonnewgameClicked?.Invoke(this, game)));

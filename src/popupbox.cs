@@ -19,16 +19,25 @@ namespace LOTRgame
         public event EventHandler Button5Clicked;
         public event EventHandler Button6Clicked;
 
+        /// <summary>
+        /// The look every dialog of the game shares: a fixed box centred on the board, sized to
+        /// what it holds.
+        /// </summary>
+        internal static void setupdialog(Form dialog, string title)
+        {
+            dialog.Text = title;
+            dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.MaximizeBox = false;
+            dialog.MinimizeBox = false;
+            dialog.ShowInTaskbar = false;
+            dialog.AutoSize = true;
+            dialog.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        }
+
         public popupbox(LOTRgame sender, bool showcheckcards, Image image, string message, string button1, string button2, string button3, string button4, string button5, string button6)
         {
-            Text = "The Lord of the Rings";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            setupdialog(this, "The Lord of the Rings");
 
             FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
             if (image != null)

@@ -35,14 +35,7 @@ namespace LOTRgame
         {
             this.cards = cards;
             labels = new string[] { button3, button4, button5, button6, button7, button8, button9, button10, button11, button12 };
-            Text = "The Lord of the Rings";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            popupbox.setupdialog(this, "The Lord of the Rings");
 
             FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
             panel.Controls.Add(new Label() { Name = "labelmessage", Text = message, AutoSize = true, MaximumSize = new Size(620, 0) });

@@ -17,14 +17,7 @@ namespace LOTRgame
 
         public rulebook()
         {
-            Text = "Rulebook";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            popupbox.setupdialog(this, "Rulebook");
 
             FlowLayoutPanel buttons = new FlowLayoutPanel() { AutoSize = true };
             Button previous = new Button() { Text = "Previous", AutoSize = true };
