@@ -270,20 +270,14 @@ namespace LOTRgame
             // moriae2: each living player in turn either discards a hiding symbol or rolls the die
             // for themselves.
             img = (Image)DisplayControls.resources.GetObject("tiles_event");
-            // The live list is rebuilt with FindAll on every access. a is an index into that list,
-            // not a seat number.
-            // The living players as they were before the loop; one who dies on the way does not
-            // hide the next, and is skipped himself.
-            List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
-            for (int a = 0; a < living.Count(); a++)
+            // a counts the living players in turn, not seat numbers.
+            int a = -1;
+            foreach (Player hobbit in StaticVars.eachliving())
             {
-                if (living[a].getstatus() == "dead")
-                {
-                    continue;
-                }
+                a++;
                 message = "(Each player: discard hiding otherwise roll die)";
                 int found = 0;
-                List<Card> h = living[a].gethand();
+                List<Card> h = hobbit.gethand();
                 for (int i = 0; i < h.Count(); i++)
                 {
                     if (h[i].getType() == "hiding") { found++; }
@@ -293,7 +287,7 @@ namespace LOTRgame
                     // so the extra count does not change which buttons appear.
                     if (a == 0 && (h[i].getType() == "hiding" || h[i].getType() == "joker" || h[i].getColour() == "white")) { found++; }
                 }
-                message += "\r\nWhat would you like to do, " + living[a].getname() + "?";
+                message += "\r\nWhat would you like to do, " + hobbit.getname() + "?";
                 if (found > 0)
                 {
                     button1 = "Discard symbol";
@@ -311,13 +305,13 @@ namespace LOTRgame
                 // Any answer other than the discard button is taken as rolling the die.
                 if (ShowPopupbox.popupbox1)
                 {
-                    living[a].pickcard(sender, false, null, "hiding", null, false);
+                    hobbit.pickcard(sender, false, null, "hiding", null, false);
                 }
                 else
                 {
                     // getnum, not the list index, tells the die which player rolled.
-                    string result = StaticVars.die.rolldie(sender, living[a].getnum());
-                    StaticVars.die.dodieresult(sender, result, living[a].getnum());
+                    string result = StaticVars.die.rolldie(sender, hobbit.getnum());
+                    StaticVars.die.dodieresult(sender, result, hobbit.getnum());
                 }
             }
         }
@@ -575,17 +569,10 @@ namespace LOTRgame
             else
             {
                 // Each roll uses the player's own number, not the loop index.
-                // The living players as they were before the loop; one who dies on the way does not
-                // hide the next, and is skipped himself.
-                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
-                for (int i = 0; i < living.Count(); i++)
+                foreach (Player hobbit in StaticVars.eachliving())
                 {
-                    if (living[i].getstatus() == "dead")
-                    {
-                        continue;
-                    }
-                    string air = StaticVars.die.rolldie(sender, living[i].getnum());
-                    StaticVars.die.dodieresult(sender, air, living[i].getnum());
+                    string air = StaticVars.die.rolldie(sender, hobbit.getnum());
+                    StaticVars.die.dodieresult(sender, air, hobbit.getnum());
                 }
             }
         }
@@ -804,17 +791,10 @@ namespace LOTRgame
             else
             {
                 // Every living player rolls for themselves, using their own number.
-                // The living players as they were before the loop; one who dies on the way does not
-                // hide the next, and is skipped himself.
-                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
-                for (int i = 0; i < living.Count(); i++)
+                foreach (Player hobbit in StaticVars.eachliving())
                 {
-                    if (living[i].getstatus() == "dead")
-                    {
-                        continue;
-                    }
-                    string result = StaticVars.die.rolldie(sender, living[i].getnum());
-                    StaticVars.die.dodieresult(sender, result, living[i].getnum());
+                    string result = StaticVars.die.rolldie(sender, hobbit.getnum());
+                    StaticVars.die.dodieresult(sender, result, hobbit.getnum());
                 }
             }
         }
@@ -1318,17 +1298,10 @@ namespace LOTRgame
             }
             else
             {
-                // The living players as they were before the loop; one who dies on the way does not
-                // hide the next, and is skipped himself.
-                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
-                for (int i = 0; i < living.Count(); i++)
+                foreach (Player hobbit in StaticVars.eachliving())
                 {
-                    if (living[i].getstatus() == "dead")
-                    {
-                        continue;
-                    }
-                    string result = StaticVars.die.rolldie(sender, living[i].getnum());
-                    StaticVars.die.dodieresult(sender, result, living[i].getnum());
+                    string result = StaticVars.die.rolldie(sender, hobbit.getnum());
+                    StaticVars.die.dodieresult(sender, result, hobbit.getnum());
                 }
             }
         }
@@ -1570,17 +1543,10 @@ namespace LOTRgame
             }
             else
             {
-                // The living players as they were before the loop; one who dies on the way does not
-                // hide the next, and is skipped himself.
-                List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
-                for (int i = 0; i < living.Count(); i++)
+                foreach (Player hobbit in StaticVars.eachliving())
                 {
-                    if (living[i].getstatus() == "dead")
-                    {
-                        continue;
-                    }
-                    string result = StaticVars.die.rolldie(sender, living[i].getnum());
-                    StaticVars.die.dodieresult(sender, result, living[i].getnum());
+                    string result = StaticVars.die.rolldie(sender, hobbit.getnum());
+                    StaticVars.die.dodieresult(sender, result, hobbit.getnum());
                 }
             }
         }
@@ -1591,35 +1557,28 @@ namespace LOTRgame
             img = (Image)DisplayControls.resources.GetObject("tiles_event");
             message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)";
             bool active = true;
-            // The living players as they were before the loop; one who dies on the way does not
-            // hide the next, and is skipped himself.
-            List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
-            for (int j = 0; j < living.Count(); j++)
+            foreach (Player hobbit in StaticVars.eachliving())
             {
-                if (living[j].getstatus() == "dead")
-                {
-                    continue;
-                }
                 if (!StaticVars.gameover)
                 {
                     active = true;
                     message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)";
-                    message += "\r\nWhat would you like to do, " + living[j].getname() + "?";
+                    message += "\r\nWhat would you like to do, " + hobbit.getname() + "?";
                     // The die option needs at least two cards in hand, because two cards are
                     // discarded after the roll. Worked: one heart and one card offers only
                     // "Discard heart". No heart and one card means death.
-                    if (living[j].gethearts() > 0 && living[j].gethand().Count > 1)
+                    if (hobbit.gethearts() > 0 && hobbit.gethand().Count > 1)
                     {
                         button1 = "Discard heart";
                         button2 = "Roll die";
                     }
-                    else if (living[j].gethand().Count > 1)
+                    else if (hobbit.gethand().Count > 1)
                     {
                         message += " (Sorry, you don't have a heart token.)";
                         button1 = "";
                         button2 = "Roll die";
                     }
-                    else if (living[j].gethearts() > 0)
+                    else if (hobbit.gethearts() > 0)
                     {
                         message += " (Sorry, you don't have enough cards.)";
                         button1 = "Discard heart";
@@ -1627,10 +1586,10 @@ namespace LOTRgame
                     }
                     else
                     {
-                        message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)" + "\r\n" + living[j].getname() + ", you can't meet either condition; you're dead!";
+                        message = "(Each player: Discard heart token otherwise roll die and discard 2 cards)" + "\r\n" + hobbit.getname() + ", you can't meet either condition; you're dead!";
                         ShowPopupbox.resettextbuttons();
                         ShowPopupbox.dopopupbox(sender, true, img, message, "Okay", "", "", "", "", "");
-                        living[j].killplayer();
+                        hobbit.killplayer();
                         if (StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }) == null)
                         {
                             sender.gameover();
@@ -1646,18 +1605,18 @@ namespace LOTRgame
                         // Any answer other than button 1 is taken as the die.
                         if (ShowPopupbox.popupbox1)
                         {
-                            living[j].addheart(-1);
+                            hobbit.addheart(-1);
                         }
                         else
                         {
-                            string result = StaticVars.die.rolldie(sender, living[j].getnum());
-                            StaticVars.die.dodieresult(sender, result, living[j].getnum());
+                            string result = StaticVars.die.rolldie(sender, hobbit.getnum());
+                            StaticVars.die.dodieresult(sender, result, hobbit.getnum());
                             // Called twice with no type given, once for each card to discard,
                             // unless the roll killed him.
-                            if (living[j].getstatus() != "dead")
+                            if (hobbit.getstatus() != "dead")
                             {
-                                living[j].pickcard(sender, false, null, null, null, false);
-                                living[j].pickcard(sender, false, null, null, null, false);
+                                hobbit.pickcard(sender, false, null, null, null, false);
+                                hobbit.pickcard(sender, false, null, null, null, false);
                             }
                         }
                     }
@@ -1670,32 +1629,25 @@ namespace LOTRgame
             bool active = true;
             img = (Image)DisplayControls.resources.GetObject("tiles_event");
             message = "(Each player: discard sun token otherwise roll die and discard 2 cards)";
-            // The living players as they were before the loop; one who dies on the way does not
-            // hide the next, and is skipped himself.
-            List<Player> living = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; });
-            for (int j = 0; j < living.Count(); j++)
+            foreach (Player hobbit in StaticVars.eachliving())
             {
-                if (living[j].getstatus() == "dead")
-                {
-                    continue;
-                }
                 if (!StaticVars.gameover)
                 {
                     active = true;
                     message = "(Each player: discard sun token otherwise roll die and discard 2 cards)";
-                    message += "\r\nWhat would you like to do, " + living[j].getname() + "?";
-                    if (living[j].getsuns() > 0 && living[j].gethand().Count > 1)
+                    message += "\r\nWhat would you like to do, " + hobbit.getname() + "?";
+                    if (hobbit.getsuns() > 0 && hobbit.gethand().Count > 1)
                     {
                         button1 = "Discard sun";
                         button2 = "Roll die";
                     }
-                    else if (living[j].gethand().Count > 1)
+                    else if (hobbit.gethand().Count > 1)
                     {
                         message += " (Sorry, you don't have a sun token.)";
                         button1 = "";
                         button2 = "Roll die";
                     }
-                    else if (living[j].getsuns() > 0)
+                    else if (hobbit.getsuns() > 0)
                     {
                         message += " (Sorry, you don't have enough cards.)";
                         button1 = "Discard sun";
@@ -1703,10 +1655,10 @@ namespace LOTRgame
                     }
                     else
                     {
-                        message = "(Each player: Discard sun token otherwise roll die and discard 2 cards)" + "\r\n" + living[j].getname() + ", you can't meet either condition; you're dead!";
+                        message = "(Each player: Discard sun token otherwise roll die and discard 2 cards)" + "\r\n" + hobbit.getname() + ", you can't meet either condition; you're dead!";
                         ShowPopupbox.resettextbuttons();
                         ShowPopupbox.dopopupbox(sender, true, img, message, "Okay", "", "", "", "", "");
-                        living[j].killplayer();
+                        hobbit.killplayer();
                         if (StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }) == null)
                         {
                             sender.gameover();
@@ -1719,16 +1671,16 @@ namespace LOTRgame
                         ShowPopupbox.dopopupbox(sender, true, img, message, button1, button2, "", "", "", "");
                         if (ShowPopupbox.popupbox1)
                         {
-                            living[j].addsun(-1);
+                            hobbit.addsun(-1);
                         }
                         else
                         {
-                            string result = StaticVars.die.rolldie(sender, living[j].getnum());
-                            StaticVars.die.dodieresult(sender, result, living[j].getnum());
-                            if (living[j].getstatus() != "dead")
+                            string result = StaticVars.die.rolldie(sender, hobbit.getnum());
+                            StaticVars.die.dodieresult(sender, result, hobbit.getnum());
+                            if (hobbit.getstatus() != "dead")
                             {
-                                living[j].pickcard(sender, false, null, null, null, false);
-                                living[j].pickcard(sender, false, null, null, null, false);
+                                hobbit.pickcard(sender, false, null, null, null, false);
+                                hobbit.pickcard(sender, false, null, null, null, false);
                             }
                         }
                     }

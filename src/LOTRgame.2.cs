@@ -496,24 +496,16 @@ namespace LOTRgame
             ShowPopupbox.resettextbuttons();
             ShowPopupbox.dopopupbox(this, false, null, str, ok, "", "", "", "", "");
             {
-                // The living players as they were before the loop; any who die on the way are
-                // skipped.
-                List<Player> living = StaticVars.players.FindAll(x => x.getstatus() != "dead");
-                var i = 0;
-                while (i < living.Count())
+                // Each living player in turn (StaticVars.eachliving).
+                foreach (Player hobbit in StaticVars.eachliving())
                 {
-                    if (living[i].getstatus() == "dead")
-                    {
-                        i += 1;
-                        continue;
-                    }
                     str = "LOTHLORIEN\r\nRecovery - each player may discard 2 shields to either draw 2 cards or O";
-                    str = str + "\r\n" + living[i].getname() + ", what do you want to do?";
+                    str = str + "\r\n" + hobbit.getname() + ", what do you want to do?";
                     ok = "";
                     notok = "Nothing";
                     // A count above 1 means at least two shields, which is what the Discard option
                     // costs.
-                    if (living[i].getshields() > 1)
+                    if (hobbit.getshields() > 1)
                     {
                         ok = "Discard";
                     }
@@ -527,17 +519,17 @@ namespace LOTRgame
                     {
                         // The two shields are removed before the player chooses between drawing
                         // and moving back.
-                        living[i].addshield(-2);
+                        hobbit.addshield(-2);
                         // On the first square (position 1) the player only draws; the move-back
                         // option is offered only from a later position.
-                        if (living[i].getcurrpos() <= 1)
+                        if (hobbit.getcurrpos() <= 1)
                         {
                             str = "You picked up two cards!";
                             ok = "Okay";
                             notok = "";
                             List<Card> cardlist2 = new List<Card>();
-                            Card newcard = living[i].dopickup();
-                            Card newcard2 = living[i].dopickup();
+                            Card newcard = hobbit.dopickup();
+                            Card newcard2 = hobbit.dopickup();
 
                             cardlist2.Add(newcard); cardlist2.Add(newcard2);
                             string[] cards3 = new string[10] { " ", " ", "", "", "", "", "", "", "", "" };
@@ -546,7 +538,7 @@ namespace LOTRgame
                         }
                         else
                         {
-                            str = living[i].getname() + ", do you want to pick up 2 cards or move back?";
+                            str = hobbit.getname() + ", do you want to pick up 2 cards or move back?";
                             ok = "Pick up";
                             notok = "Move back";
                             ShowPopupbox.resettextbuttons();
@@ -557,8 +549,8 @@ namespace LOTRgame
                                 ok = "Okay";
                                 notok = "";
                                 List<Card> cardlist4 = new List<Card>();
-                                Card newcard = living[i].dopickup();
-                                Card newcard2 = living[i].dopickup();
+                                Card newcard = hobbit.dopickup();
+                                Card newcard2 = hobbit.dopickup();
 
                                 cardlist4.Add(newcard); cardlist4.Add(newcard2);
                                 string[] cards2p2 = new string[10] { " ", " ", "", "", "", "", "", "", "", "" };
@@ -569,11 +561,10 @@ namespace LOTRgame
                             {
                                 // The player's number, turned into a string, names that player's
                                 // line, and -1 moves the marker back one space.
-                                StaticVars.lboard.moveline(this, living[i].getnum() + "", -1);
+                                StaticVars.lboard.moveline(this, hobbit.getnum() + "", -1);
                             }
                         }
                     }
-                    i += 1;
                 }
             }
             ShowPopupbox.resetallpopupbuttons();
@@ -584,24 +575,17 @@ namespace LOTRgame
             // Here the location marker advances before the Test of Galadriel is played.
             StaticVars.lboard.moveline(this, "loc", 1);
             {
-                List<Player> living = StaticVars.players.FindAll(x => x.getstatus() != "dead");
-                var i = 0;
-                while (i < living.Count())
+                foreach (Player hobbit in StaticVars.eachliving())
                 {
-                    if (living[i].getstatus() == "dead")
-                    {
-                        i += 1;
-                        continue;
-                    }
                     bool finished = false;
                     // The prompt repeats until a joker is actually discarded (pickcard returns
                     // a card, not the "defaultcolour" blank) or the die is rolled.
                     while (finished == false)
                     {
-                        str = living[i].getname() + ", what do you want to do?";
+                        str = hobbit.getname() + ", what do you want to do?";
                         ok = "";
                         notok = "Roll die";
-                        if (living[i].handcontains(null, "joker") == true)
+                        if (hobbit.handcontains(null, "joker") == true)
                         {
                             ok = "Discard";
                         }
@@ -613,20 +597,19 @@ namespace LOTRgame
                         ShowPopupbox.dopopupbox(this, true, null, str, ok, notok, "", "", "", "");
                         if (ShowPopupbox.popupbox1)
                         {
-                            if (living[i].pickcard(this, false, null, "joker", null, false).getColour() != "defaultcolour")
+                            if (hobbit.pickcard(this, false, null, "joker", null, false).getColour() != "defaultcolour")
                             {
                                 finished = true;
                             }
                         }
                         else
                         {
-                            string sVal = StaticVars.die.rolldie(this, living[i].getnum());
+                            string sVal = StaticVars.die.rolldie(this, hobbit.getnum());
 
-                            StaticVars.die.dodieresult(this, sVal, living[i].getnum());
+                            StaticVars.die.dodieresult(this, sVal, hobbit.getnum());
                             finished = true;
                         }
                     }
-                    i += 1;
                 }
             }
         }

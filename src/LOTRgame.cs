@@ -449,9 +449,9 @@ namespace LOTRgame
                 // game is over, and it sets gameover itself when no living player remains.
                 // The living players are taken as they were before the loop, so the one after a
                 // player who died in the trade-in still trades; the dead are skipped.
-                foreach (Player trader in StaticVars.players.FindAll(x => x.getstatus() != "dead"))
+                foreach (Player trader in StaticVars.eachliving())
                 {
-                    if(!StaticVars.gameover && trader.getstatus() != "dead")
+                    if(!StaticVars.gameover)
                     {
                         trader.exchangelifetokens(this);
                         if (!StaticVars.gameover)

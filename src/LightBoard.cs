@@ -231,9 +231,9 @@ namespace LOTRgame
             // Only players whose status is not "dead" are checked, as they were before the loop (one
             // caught on the way does not hide the next), and the check stops acting once
             // StaticVars.gameover is true.
-            foreach (Player hobbit in StaticVars.players.FindAll(x => x.getstatus() != "dead"))
+            foreach (Player hobbit in StaticVars.eachliving())
             {
-                if (StaticVars.gameover == false && hobbit.getstatus() != "dead")
+                if (StaticVars.gameover == false)
                 {
                     // A player is caught once the enemy is strictly behind them. Enemy at 6 and
                     // player at 7 gives 6 <= 6, so the player is caught. Player at 6 gives 6 <= 5,

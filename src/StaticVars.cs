@@ -49,6 +49,21 @@ namespace LOTRgame
         public static int currevent;
 
         /// <summary>
+        /// The living players as they were when the loop began, each given only while still
+        /// alive: one who dies on the way neither hides the next player nor gets a turn himself.
+        /// </summary>
+        public static IEnumerable<Player> eachliving()
+        {
+            foreach (Player p in players.FindAll(x => x.getstatus() != "dead"))
+            {
+                if (p.getstatus() != "dead")
+                {
+                    yield return p;
+                }
+            }
+        }
+
+        /// <summary>
         /// v[0] holds the eight fields written by frm_ButtonsaveClicked, in that fixed order. Fewer
         /// than eight fields throws IndexOutOfRangeException, and extra fields are ignored.
         /// Convert.ToBoolean accepts the "True"/"False" text that bool.ToString wrote.
