@@ -321,6 +321,9 @@ namespace LOTRgame
             // layout.
             DisplayControls.GetControlByName("pichalloffame").Visible = true;
             DisplayControls.GetControlByName("tboxhalloffame").Visible = true;
+            // Once both show, the list is brought in front of its picture, which Mono would
+            // otherwise draw over it.
+            DisplayControls.GetControlByName("tboxhalloffame").BringToFront();
         }
         //hides hall of fame
         public static void hidehalloffame()
