@@ -20,19 +20,18 @@ namespace LOTRgame
         {
             popupbox.setupdialog(this, "Menu");
 
-            FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(20) };
-            panel.Controls.Add(makebutton("New game", () => ButtonnewgameClicked?.Invoke(this, game)));
-            panel.Controls.Add(makebutton("Save game", () => ButtonsaveClicked?.Invoke(this, EventArgs.Empty)));
-            panel.Controls.Add(makebutton("Load game", () => ButtonloadClicked?.Invoke(this, game)));
-            panel.Controls.Add(makebutton("Quit", () => quit = true));
-            Controls.Add(panel);
+            Controls.Add(makebutton("New game", 0, () => ButtonnewgameClicked?.Invoke(this, game)));
+            Controls.Add(makebutton("Save game", 1, () => ButtonsaveClicked?.Invoke(this, EventArgs.Empty)));
+            Controls.Add(makebutton("Load game", 2, () => ButtonloadClicked?.Invoke(this, game)));
+            Controls.Add(makebutton("Quit", 3, () => quit = true));
+            ClientSize = new Size(240, 218);
         }
 
         private bool quit;
 
-        private Button makebutton(string text, Action raise)
+        private Button makebutton(string text, int row, Action raise)
         {
-            Button b = new Button() { Text = text, Size = new Size(200, 40) };
+            Button b = new Button() { Text = text, Location = new Point(20, 20 + row * 46), Size = new Size(200, 40) };
             b.Click += (s, e) =>
             {
                 Hide();

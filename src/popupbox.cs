@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,8 +21,8 @@ namespace LOTRgame
         public event EventHandler Button6Clicked;
 
         /// <summary>
-        /// The look every dialog of the game shares: a fixed box centred on the board, sized to
-        /// what it holds.
+        /// The look every dialog of the game shares: a fixed box centred on the board. Each dialog
+        /// places its controls at fixed points and sets its ClientSize to what it holds.
         /// </summary>
         internal static void setupdialog(Form dialog, string title)
         {
@@ -31,22 +32,56 @@ namespace LOTRgame
             dialog.MaximizeBox = false;
             dialog.MinimizeBox = false;
             dialog.ShowInTaskbar = false;
-            dialog.AutoSize = true;
-            dialog.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        }
+
+        /// <summary>
+        /// The dialog's message at (10, top): as wide as width and as high as its wrapped text.
+        /// </summary>
+        internal static Label messagelabel(string message, int top, int width)
+        {
+            Label label = new Label() { Name = "labelmessage", Text = message, Location = new Point(10, top) };
+            label.Size = new Size(width, TextRenderer.MeasureText(message, label.Font, new Size(width, 10000), TextFormatFlags.WordBreak).Height + 4);
+            return label;
+        }
+
+        /// <summary>
+        /// Adds the controls in rows from (10, top), each as wide as its text, no row wider than
+        /// width; returns the bottom of the last row.
+        /// </summary>
+        internal static int placerow(Control parent, IEnumerable<Control> controls, int top, int width)
+        {
+            int x = 10;
+            int bottom = top;
+            foreach (Control c in controls)
+            {
+                c.Size = new Size(Math.Max(75, TextRenderer.MeasureText(c.Text, c.Font).Width + 20), 28);
+                if (x > 10 && x + c.Width > 10 + width)
+                {
+                    x = 10;
+                    top = bottom + 6;
+                }
+                c.Location = new Point(x, top);
+                parent.Controls.Add(c);
+                x += c.Width + 6;
+                bottom = top + c.Height;
+            }
+            return bottom;
         }
 
         public popupbox(LOTRgame sender, bool showcheckcards, Image image, string message, string button1, string button2, string button3, string button4, string button5, string button6)
         {
             setupdialog(this, "The Lord of the Rings");
 
-            FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
+            int top = 10;
             if (image != null)
             {
-                panel.Controls.Add(new PictureBox() { Image = image, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(480, 240) });
+                Controls.Add(new PictureBox() { Image = image, SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(10, top), Size = new Size(480, 240) });
+                top += 246;
             }
-            panel.Controls.Add(new Label() { Name = "labelmessage", Text = message, AutoSize = true, MaximumSize = new Size(480, 0) });
+            Label label = messagelabel(message, top, 480);
+            Controls.Add(label);
 
-            FlowLayoutPanel buttons = new FlowLayoutPanel() { AutoSize = true, MaximumSize = new Size(480, 0) };
+            List<Control> buttons = new List<Control>();
             string[] labels = { button1, button2, button3, button4, button5, button6 };
             Func<EventHandler>[] events = { () => Button1Clicked, () => Button2Clicked, () => Button3Clicked, () => Button4Clicked, () => Button5Clicked, () => Button6Clicked };
             for (int i = 0; i < labels.Length; i++)
@@ -56,19 +91,19 @@ namespace LOTRgame
                     continue;
                 }
                 Func<EventHandler> clicked = events[i];
-                Button b = new Button() { Text = labels[i], AutoSize = true };
+                Button b = new Button() { Text = labels[i] };
                 b.Click += (s, e) =>
                 {
                     clicked()?.Invoke(this, e);
                     Close();
                 };
-                buttons.Controls.Add(b);
+                buttons.Add(b);
             }
             // The hands are shown one after another; the card dialog's "Go back" sets popupbox1,
             // so the flags are cleared again because no button of this dialog was pressed yet.
             if (showcheckcards)
             {
-                Button check = new Button() { Text = "Check cards", AutoSize = true };
+                Button check = new Button() { Text = "Check cards" };
                 check.Click += (s, e) =>
                 {
                     foreach (Player p in StaticVars.players.FindAll(x => x.getstatus() != "dead"))
@@ -77,10 +112,9 @@ namespace LOTRgame
                     }
                     ShowPopupbox.resettextbuttons();
                 };
-                buttons.Controls.Add(check);
+                buttons.Add(check);
             }
-            panel.Controls.Add(buttons);
-            Controls.Add(panel);
+            ClientSize = new Size(500, placerow(this, buttons, label.Bottom + 6, 480) + 10);
         }
     }
 }

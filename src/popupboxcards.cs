@@ -28,8 +28,9 @@ namespace LOTRgame
 
         private List<Card> cards;
         private string[] labels;
-        private FlowLayoutPanel cardpanel = new FlowLayoutPanel() { AutoSize = true, MaximumSize = new Size(620, 0) };
-        private Label pagelabel = new Label() { AutoSize = true };
+        // Up to two rows of five card slots, one every 116 across and 206 down.
+        private Panel cardpanel = new Panel();
+        private Label pagelabel = new Label() { TextAlign = ContentAlignment.MiddleCenter };
 
         public popupboxcards(List<Card> cards, string message, string button1, string button2, string button3, string button4, string button5, string button6, string button7, string button8, string button9, string button10, string button11, string button12)
         {
@@ -37,39 +38,39 @@ namespace LOTRgame
             labels = new string[] { button3, button4, button5, button6, button7, button8, button9, button10, button11, button12 };
             popupbox.setupdialog(this, "The Lord of the Rings");
 
-            FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
-            panel.Controls.Add(new Label() { Name = "labelmessage", Text = message, AutoSize = true, MaximumSize = new Size(620, 0) });
-            panel.Controls.Add(cardpanel);
+            Label label = popupbox.messagelabel(message, 10, 580);
+            Controls.Add(label);
+            cardpanel.Location = new Point(10, label.Bottom + 6);
+            cardpanel.Size = new Size(580, Math.Min(2, (cards.Count + 4) / 5) * 206);
+            Controls.Add(cardpanel);
+            ShowPopupbox.cardpagenum = 1;
+            showpage();
 
-            FlowLayoutPanel buttons = new FlowLayoutPanel() { AutoSize = true };
+            List<Control> buttons = new List<Control>();
             if (cards.Count > 10)
             {
-                Button previous = new Button() { Text = "<", AutoSize = true };
+                Button previous = new Button() { Text = "<" };
                 previous.Click += (s, e) => turnpage(-1);
-                Button next = new Button() { Text = ">", AutoSize = true };
+                Button next = new Button() { Text = ">" };
                 next.Click += (s, e) => turnpage(1);
-                buttons.Controls.Add(previous);
-                buttons.Controls.Add(pagelabel);
-                buttons.Controls.Add(next);
+                buttons.Add(previous);
+                buttons.Add(pagelabel);
+                buttons.Add(next);
             }
             if (!string.IsNullOrEmpty(button1))
             {
-                buttons.Controls.Add(makebutton(button1, () => Button1Clicked));
+                buttons.Add(makebutton(button1, () => Button1Clicked));
             }
             if (!string.IsNullOrEmpty(button2))
             {
-                buttons.Controls.Add(makebutton(button2, () => Button2Clicked));
+                buttons.Add(makebutton(button2, () => Button2Clicked));
             }
-            panel.Controls.Add(buttons);
-            Controls.Add(panel);
-
-            ShowPopupbox.cardpagenum = 1;
-            showpage();
+            ClientSize = new Size(600, popupbox.placerow(this, buttons, cardpanel.Bottom + 6, 580) + 10);
         }
 
         private Button makebutton(string text, Func<EventHandler> clicked)
         {
-            Button b = new Button() { Text = text, AutoSize = true };
+            Button b = new Button() { Text = text };
             b.Click += (s, e) =>
             {
                 clicked()?.Invoke(this, e);
@@ -90,6 +91,7 @@ namespace LOTRgame
             Func<EventHandler>[] events = { () => Button3Clicked, () => Button4Clicked, () => Button5Clicked, () => Button6Clicked, () => Button7Clicked, () => Button8Clicked, () => Button9Clicked, () => Button10Clicked, () => Button11Clicked, () => Button12Clicked };
             cardpanel.Controls.Clear();
             pagelabel.Text = "Page " + ShowPopupbox.cardpagenum + " of " + ((cards.Count + 9) / 10);
+            int shown = 0;
             for (int i = 0; i < 10; i++)
             {
                 int c = i + (ShowPopupbox.cardpagenum - 1) * 10;
@@ -97,15 +99,19 @@ namespace LOTRgame
                 {
                     continue;
                 }
-                FlowLayoutPanel slot = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true };
+                Panel slot = new Panel() { Location = new Point(shown % 5 * 116, shown / 5 * 206), Size = new Size(112, 200) };
+                shown++;
                 Image picture = cards[c].getIName() == null ? null : (Image)Properties.Resources.ResourceManager.GetObject(cards[c].getIName());
-                slot.Controls.Add(new PictureBox() { Image = picture, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(100, 140), BorderStyle = BorderStyle.FixedSingle });
+                slot.Controls.Add(new PictureBox() { Image = picture, SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(6, 0), Size = new Size(100, 140), BorderStyle = BorderStyle.FixedSingle });
                 // The pictures are placeholders, so the card is named under its picture too.
                 string caption = cards[c].getName() != "" ? cards[c].getName() : cards[c].getColour() + " " + cards[c].getType();
-                slot.Controls.Add(new Label() { Text = caption, AutoSize = true, MaximumSize = new Size(100, 0) });
+                slot.Controls.Add(new Label() { Text = caption, TextAlign = ContentAlignment.TopCenter, Location = new Point(0, 142), Size = new Size(112, 30) });
                 if (labels[i].Trim() != "")
                 {
-                    slot.Controls.Add(makebutton(labels[i], events[i]));
+                    Button b = makebutton(labels[i], events[i]);
+                    b.Location = new Point(6, 172);
+                    b.Size = new Size(100, 28);
+                    slot.Controls.Add(b);
                 }
                 cardpanel.Controls.Add(slot);
             }

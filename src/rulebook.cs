@@ -12,27 +12,24 @@ namespace LOTRgame
     {
         private const int pages = 19;
         private int page = 1;
-        private PictureBox picpage = new PictureBox() { SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(600, 780) };
-        private Label labelpage = new Label() { Name = "labelpage", AutoSize = true };
+        private PictureBox picpage = new PictureBox() { SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(10, 10), Size = new Size(600, 780) };
+        private Label labelpage = new Label() { Name = "labelpage", TextAlign = ContentAlignment.MiddleCenter };
 
         public rulebook()
         {
             popupbox.setupdialog(this, "Rulebook");
 
-            FlowLayoutPanel buttons = new FlowLayoutPanel() { AutoSize = true };
-            Button previous = new Button() { Text = "Previous", AutoSize = true };
+            Button previous = new Button() { Text = "Previous" };
             previous.Click += (s, e) => showpage(page - 1);
-            Button next = new Button() { Text = "Next", AutoSize = true };
+            Button next = new Button() { Text = "Next" };
             next.Click += (s, e) => showpage(page + 1);
-            Button close = new Button() { Text = "Close", AutoSize = true };
+            Button close = new Button() { Text = "Close" };
             close.Click += (s, e) => Close();
-            buttons.Controls.AddRange(new Control[] { previous, labelpage, next, close });
 
-            FlowLayoutPanel panel = new FlowLayoutPanel() { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
-            panel.Controls.Add(picpage);
-            panel.Controls.Add(buttons);
-            Controls.Add(panel);
+            Controls.Add(picpage);
+            // The first page's label is set before the row is placed, so it is measured with it.
             showpage(1);
+            ClientSize = new Size(620, popupbox.placerow(this, new Control[] { previous, labelpage, next, close }, picpage.Bottom + 6, 600) + 10);
         }
 
         private void showpage(int p)

@@ -75,6 +75,9 @@ namespace LOTRgame.Tests
             }
             else
             {
+                // A player clicks only what lies inside the dialog.
+                Button outside = buttons.FirstOrDefault(b => !f.ClientRectangle.Contains(f.RectangleToClient(b.RectangleToScreen(b.ClientRectangle))));
+                if (outside != null) { Console.WriteLine("button '" + outside.Text + "' outside its dialog: " + Seen.Last()); Environment.Exit(3); }
                 // "X" closes the dialog with the window's X.
                 if (answers.Count > 0 && answers.Peek() == "X") { answers.Dequeue(); f.Close(); return; }
                 pick = answers.Count > 0 ? buttons.FirstOrDefault(b => b.Text == answers.Peek()) : null;
