@@ -412,7 +412,7 @@ namespace LOTRgame
             frm.Button5Clicked += new EventHandler(frm_Button5Clicked);
             frm.Button6Clicked += new EventHandler(frm_Button6Clicked);
 
-            frm.ShowDialog();
+            frm.ShowDialog(sender);
 
             if (frm.StartPosition == FormStartPosition.CenterParent)
             {
@@ -444,7 +444,7 @@ namespace LOTRgame
             frm.Button11Clicked += new EventHandler(frm2_Button11Clicked);
             frm.Button12Clicked += new EventHandler(frm2_Button12Clicked);
 
-            frm.ShowDialog();
+            frm.ShowDialog(sender);
 
             if (frm.StartPosition == FormStartPosition.CenterParent)
             {
@@ -468,7 +468,7 @@ namespace LOTRgame
             frm.ButtonloadClicked += new EventHandler<LOTRgame>(frm_ButtonloadClicked);
             frm.ButtonquitClicked += new EventHandler(frm_ButtonquitClicked);
 
-            frm.ShowDialog();
+            frm.ShowDialog(sender);
 
             if (frm.StartPosition == FormStartPosition.CenterParent)
             {
@@ -483,7 +483,7 @@ namespace LOTRgame
         {
             rulebook frm = new rulebook();
             frm.FormClosed += new FormClosedEventHandler(frm_FormClosed);
-            frm.ShowDialog();
+            frm.ShowDialog(sender);
 
             if (frm.StartPosition == FormStartPosition.CenterParent)
             {

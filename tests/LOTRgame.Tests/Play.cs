@@ -78,6 +78,9 @@ namespace LOTRgame.Tests
                 // A player clicks only what lies inside the dialog.
                 Button outside = buttons.FirstOrDefault(b => !f.ClientRectangle.Contains(f.RectangleToClient(b.RectangleToScreen(b.ClientRectangle))));
                 if (outside != null) { Console.WriteLine("button '" + outside.Text + "' outside its dialog: " + Seen.Last()); Environment.Exit(3); }
+                // It opens centred over the board, wherever the last dialog stood.
+                Form board = Application.OpenForms.OfType<Game>().Last();
+                if (Math.Abs(f.Left + f.Width / 2 - board.Left - board.Width / 2) > 8 || Math.Abs(f.Top + f.Height / 2 - board.Top - board.Height / 2) > 8) { Console.WriteLine("dialog not over the board: " + Seen.Last()); Environment.Exit(3); }
                 // "X" closes the dialog with the window's X.
                 if (answers.Count > 0 && answers.Peek() == "X") { answers.Dequeue(); f.Close(); return; }
                 pick = answers.Count > 0 ? buttons.FirstOrDefault(b => b.Text == answers.Peek()) : null;
