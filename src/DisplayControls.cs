@@ -67,6 +67,17 @@ namespace LOTRgame
 
             game.BackgroundImage = bg;
         }
+        //places the event pictures
+        public static void placeeventpictures(GameBoard board)
+        {
+            // Pictures pice1 to pice6 take their place and size from the board, so
+            // eventdetlocs must hold at least six entries.
+            for (int cb = 0; cb < 6; cb++)
+            {
+                GetControlByName("pice" + (cb + 1)).Location = board.eventdetlocs[cb].location;
+                GetControlByName("pice" + (cb + 1)).Size = board.eventdetlocs[cb].size;
+            }
+        }
         //hides player
         public static void hideplayer(int pnum)
         {

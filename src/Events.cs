@@ -1535,7 +1535,8 @@ namespace LOTRgame
             ShowPopupbox.dopopupbox(sender, true, img, message, button1, button2, "", "", "", "");
             if (ShowPopupbox.popupbox1 == true)
             {
-                StaticVars.players.Find(m => m.handcontains("Eowyn")).discard(StaticVars.players.Find(m => m.handcontains("Eowyn")).gethand().Find(o => o.getName() == "Eowyn"));
+                Player holder = StaticVars.players.Find(m => m.handcontains("Eowyn"));
+                holder.discard(holder.gethand().Find(o => o.getName() == "Eowyn"));
                 for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
                 {
                     StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].dopickup();

@@ -535,13 +535,7 @@ namespace LOTRgame
                 StartupGame.setboarddefaults();
                 StaticVars.lboard.moveline(this, "loc", 1);
                 StaticVars.currboard = cboard;
-                // Pictures pice1 to pice6 take their place and size from the board, so
-                // eventdetlocs must hold at least six entries.
-                for (int cb = 0; cb < 6; cb++)
-                {
-                    DisplayControls.GetControlByName("pice" + (cb + 1)).Location = cboard.eventdetlocs[cb].location;
-                    DisplayControls.GetControlByName("pice" + (cb + 1)).Size = cboard.eventdetlocs[cb].size;
-                }
+                DisplayControls.placeeventpictures(cboard);
                 // This runs only when the new board's ID is 2.
                 if(cboard.getBoardID()-1 == 1)
                 {

@@ -237,11 +237,7 @@ namespace LOTRgame
                         DisplayControls.setBackgroundImage(game);
                         // The event pictures take their place and size from the loaded board, as
                         // in changegameboard.
-                        for (int cb = 0; cb < 6; cb++)
-                        {
-                            DisplayControls.GetControlByName("pice" + (cb + 1)).Location = StaticVars.currboard.eventdetlocs[cb].location;
-                            DisplayControls.GetControlByName("pice" + (cb + 1)).Size = StaticVars.currboard.eventdetlocs[cb].size;
-                        }
+                        DisplayControls.placeeventpictures(StaticVars.currboard);
 
                         StaticVars.currevent = 0;
                         List<string> vardata = new List<string>();
