@@ -122,6 +122,17 @@ namespace LOTRgame.Tests
             return game;
         }
 
+        /// <summary>Frodo plays a grey fighting card on the last square but one of the fighting
+        /// line, which ends it, and the game goes on to Helm's Deep.</summary>
+        public static void EndFightingLine(Game game)
+        {
+            P(1).sethand(new List<Card> { Card("grey", "fighting") });
+            StaticVars.currboard.moveline(game, "fighting", 9);
+            Die();
+            Script("select");
+            Click("buttonpcp1");
+        }
+
         /// <summary>Clicks a control of the board as the player does.</summary>
         public static void Click(string name)
         {

@@ -26,11 +26,7 @@ namespace LOTRgame.Tests
         public void GameSavedOnHelmsDeepLoadsBackAfterARestart()
         {
             var game = NewGame(3);
-            P(1).sethand(new List<Card> { Card("grey", "fighting") });
-            StaticVars.currboard.moveline(game, "fighting", 9);
-            Die();
-            Script("select");
-            Click("buttonpcp1");
+            EndFightingLine(game);
             Assert.Equal(2, StaticVars.currboard.getBoardID());
             Current.addshield(5);
             Script("Persistence");

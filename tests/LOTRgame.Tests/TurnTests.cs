@@ -104,11 +104,7 @@ namespace LOTRgame.Tests
             P(3).addring();
             StaticVars.lboard.moveline(game, "2", 2);
             StaticVars.lboard.moveline(game, "sauron", 10);
-            P(1).sethand(new List<Card> { Card("grey", "fighting") });
-            StaticVars.currboard.moveline(game, "fighting", 9);
-            Die();
-            Script("select");
-            Click("buttonpcp1");
+            EndFightingLine(game);
             Assert.Equal(2, StaticVars.currboard.getBoardID());
             Assert.Equal("dead", P(2).getstatus());
             Assert.True(P(3).getringbearer() && P(3).getcurrent());
