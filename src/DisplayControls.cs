@@ -273,6 +273,10 @@ namespace LOTRgame
                             // play.
                             GetControlByName("buttonpcp" + StaticVars.players[i].getnum()).Visible = true;
                         }
+                        else
+                        {
+                            GetControlByName("buttonpcp" + StaticVars.players[i].getnum()).Visible = false;
+                        }
                         GetControlByName("buttonpup" + StaticVars.players[i].getnum()).Visible = true;
                         if (StaticVars.players[i].getcurrpos() > 1 && StaticVars.players[i].getstatus() != "dead")
                         {

@@ -313,10 +313,11 @@ namespace LOTRgame
                     // delete does not throw.
                     File.Delete(file + "dec");
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is CryptographicException || ex is ArgumentException)
                 {
-                    // On a read or write failure the decrypted copy is still removed, so plain
-                    // game data is not left next to the save.
+                    // On a read or write failure, or a file that does not decrypt (not a save, or
+                    // cut short, which Mono reports as an ArgumentException), the decrypted copy
+                    // is still removed, so plain game data is not left next to the save.
                     File.Delete(file + "dec");
                 }
                 StaticVars.loading = false;
@@ -357,7 +358,7 @@ namespace LOTRgame
             ICryptoTransform desencrypt = DES.CreateEncryptor();
             CryptoStream cryptostream = new CryptoStream(fsEncrypted,
                desencrypt, CryptoStreamMode.Write);
-            byte[] bytearrayinput = new byte[fsInput.Length-1];
+            byte[] bytearrayinput = new byte[fsInput.Length];
             fsInput.Read(bytearrayinput, 0, bytearrayinput.Length);
             fsInput.Flush();
             fsInput.Close();
@@ -373,21 +374,25 @@ namespace LOTRgame
             //A 64 bit key and IV is required for this provider.
             DES.Key = ASCIIEncoding.ASCII.GetBytes(sKey);
             DES.IV = ASCIIEncoding.ASCII.GetBytes(sKey);
-            //Set up the streams...
-            FileStream fsread = new FileStream(sInputFilename,
-               FileMode.Open, FileAccess.Read);
-            ICryptoTransform desdecrypt = DES.CreateDecryptor();
-            CryptoStream cryptostreamDecr = new CryptoStream(fsread,
-               desdecrypt,
-               CryptoStreamMode.Read);
-            StreamWriter fsDecrypted = new StreamWriter(sOutputFilename);
-            // The whole decrypted text is held in memory and written in one go. A wrong key or a
-            // damaged file fails here with a CryptographicException when the padding is checked.
-            fsDecrypted.Write(new StreamReader(cryptostreamDecr).ReadToEnd());
-            fsDecrypted.Flush();
-            fsDecrypted.Close();
-            fsread.Flush();
-            fsread.Close();
+            //Set up the streams... They are closed on every path, so a failed decryption leaves
+            //no file open.
+            using (FileStream fsread = new FileStream(sInputFilename,
+               FileMode.Open, FileAccess.Read))
+            using (StreamWriter fsDecrypted = new StreamWriter(sOutputFilename))
+            {
+                ICryptoTransform desdecrypt = DES.CreateDecryptor();
+                CryptoStream cryptostreamDecr = new CryptoStream(fsread,
+                   desdecrypt,
+                   CryptoStreamMode.Read);
+                // The whole decrypted text is held in memory and written in one go. A wrong key or
+                // a damaged file fails here with a CryptographicException when the padding is
+                // checked.
+                fsDecrypted.Write(new StreamReader(cryptostreamDecr).ReadToEnd());
+                fsDecrypted.Flush();
+                fsDecrypted.Close();
+                fsread.Flush();
+                fsread.Close();
+            }
         }
 
         /// <summary>

@@ -39,6 +39,10 @@ namespace LOTRgame.Tests
             Script("Save game", file);
             Click("buttonMENU");
             Assert.True(File.Exists(file));
+            // The save holds the whole text, its last line break included.
+            ShowPopupbox.DecryptFile(file, file + "dec", "peanutss");
+            Assert.EndsWith("LOTRend" + Environment.NewLine, File.ReadAllText(file + "dec"));
+            File.Delete(file + "dec");
 
             // the program started again, with a new game on the board, then Load game
             NewGame(2);
@@ -49,6 +53,19 @@ namespace LOTRgame.Tests
             Assert.Equal("1", DisplayControls.GetControlByName("labelheartsp2").Text);
             Assert.Equal(StaticVars.currboard.eventdetlocs[0].location, DisplayControls.GetControlByName("pice1").Location);
             Assert.NotSame(gandalf5, DisplayControls.GetControlByName("picgandalf5").BackgroundImage);
+
+            // A file that does not decrypt, and one cut short, load nothing and leave no
+            // decrypted copy behind.
+            foreach (string text in new[] { "not a saved game", "cut short" })
+            {
+                string bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lotr");
+                File.WriteAllText(bad, text);
+                Script("Load game", bad);
+                Click("buttonMENU");
+                Assert.Equal(saved, State());
+                Assert.False(StaticVars.loading);
+                Assert.False(File.Exists(bad + "dec"));
+            }
         }
     }
 }
