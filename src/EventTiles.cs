@@ -351,9 +351,10 @@ namespace LOTRgame
 
 				// The leftover tile swaps places with a tile of the same letter in the fresh deck
 				// and then sits at the front. The deck stays at 23 tiles instead of 24, and the
-				// leftover is read first.
+				// leftover is read first. The second leftover's twin is looked for from index 1,
+				// as index 0 is kept for the first leftover.
 				etiles[etiles.IndexOf(eresult)] = etiles[0];
-				etiles[etiles.IndexOf(eresult2)] = etiles[1];
+				etiles[etiles.IndexOf(eresult2, 1)] = etiles[1];
 				etiles[0] = eresult;
 				etiles[1] = eresult2;
 			}

@@ -1106,24 +1106,25 @@ namespace LOTRgame
             // neither dies, and losing the ring-bearer ends the game.
             img = (Image)DisplayControls.resources.GetObject("tiles_event");
             message = "(Each player: discard joker otherwise discard 3 shields)";
-            for (int i = 0; i < StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; }).Count(); i++)
+            // The living players are taken as they were before the loop, so the one after a player
+            // who dies here is still asked.
+            foreach (Player hobbit in StaticVars.eachliving())
             {
                 // Once the game is over, the remaining players are skipped without any prompt.
                 if (!StaticVars.gameover)
                 {
                     message = "(Each player: discard joker otherwise discard 3 shields)";
                     int j = 0;
-                    int shields = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getshields();
-                    List<Card> h = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].gethand();
+                    int shields = hobbit.getshields();
+                    List<Card> h = hobbit.gethand();
                     for (int a = 0; a < h.Count(); a++)
                     {
-                        // Hiding cards count here too, as do white cards for the first living
-                        // player. j is only tested for > 0.
-                        if (h[a].getType() == "hiding") { j++; }
+                        // Only the cards the joker pick below takes count: jokers, and white
+                        // cards for player number 1. j is only tested for > 0.
                         if (h[a].getType() == "joker") { j++; }
-                        if (i == 0 && (h[a].getType() == "hiding" || h[a].getType() == "joker" || h[a].getColour() == "white")) { j++; }
+                        if (hobbit.getnum() == 1 && (h[a].getType() == "joker" || h[a].getColour() == "white")) { j++; }
                     }
-                    message += "\r\nWhat would you like to do, " + StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getname() + "?";
+                    message += "\r\nWhat would you like to do, " + hobbit.getname() + "?";
                     if (j > 0)
                     {
                         button1 = "Joker";
@@ -1145,12 +1146,10 @@ namespace LOTRgame
                     }
                     if (button1 == "" && button2 == "")
                     {
-                        message = StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].getname() + ", you can't meet either condition; you're dead!";
+                        message = hobbit.getname() + ", you can't meet either condition; you're dead!";
                         ShowPopupbox.resettextbuttons();
                         ShowPopupbox.dopopupbox(sender, true, img, message, "Okay", "", "", "", "", "");
-                        // After killplayer, this player drops out of every later FindAll, so the
-                        // live list is one shorter for the rest of the loop.
-                        StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].killplayer();
+                        hobbit.killplayer();
                         // The game ends only when no player is the ring-bearer any more. Other
                         // deaths let play go on.
                         if (StaticVars.players.Find(delegate (Player x) { return x.getringbearer(); }) == null)
@@ -1165,11 +1164,11 @@ namespace LOTRgame
                         // popupbox1 false is taken as choosing the shields.
                         if (ShowPopupbox.popupbox1 == true)
                         {
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].pickcard(sender, false, null, "joker", null, false);
+                            hobbit.pickcard(sender, false, null, "joker", null, false);
                         }
                         else
                         {
-                            StaticVars.players.FindAll(delegate (Player x) { return x.getstatus() != "dead"; })[i].addshield(-3);
+                            hobbit.addshield(-3);
                         }
                     }
                 }

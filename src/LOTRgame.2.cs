@@ -446,9 +446,10 @@ namespace LOTRgame
                 for (int j = 1; j < 4; j++)
                 {
                     int i = 0;
-                    // The five-player split is computed from the living list's length: indexes
-                    // below length minus 3 get three cards, indexes from 2 up get two.
-                    while (i < StaticVars.players.FindAll(x => x.getstatus() != "dead").Count - 3)
+                    // The five-player split is by place in the living list: indexes 0 and 1
+                    // get three cards, indexes from 2 up get two, so a dead player leaves no
+                    // living one out.
+                    while (i < Math.Min(2, StaticVars.players.FindAll(x => x.getstatus() != "dead").Count))
                     {
                         cardlist[i].Add(StaticVars.players.FindAll(x => x.getstatus() != "dead")[i].addcard(StaticVars.SD.getlcard()));
                         i += 1;

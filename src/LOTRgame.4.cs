@@ -586,7 +586,7 @@ namespace LOTRgame
                     ptext = "This Gandalf card can only be called by clicking the 'call Gandalf' button after an event tile is revealed.";
                     b1 = "Okay";
                     ShowPopupbox.resettextbuttons();
-                    ShowPopupbox.dopopupbox(this, false, g, ptext, b1, b2, b3, b4, b5, b6);
+                    ShowPopupbox.dopopupbox(this, false, g, ptext, b1, "", "", "", "", "");
                 }
                 else if (playerchoice == 5 && StaticVars.gandalf5)
                 {

@@ -131,6 +131,22 @@ namespace LOTRgame.Tests
         }
 
         [Fact]
+        public void ShelobJokerIsOfferedOnlyForAJokerAndTheHobbitAfterOneWhoDiesStillPays()
+        {
+            var game = NewGame(3);
+            P(1).sethand(Cards(1, "grey", "joker"));
+            P(2).sethand(Cards(1, "grey", "hiding"));
+            P(2).addshield(-P(2).getshields());
+            P(3).addshield(3);
+            int shields = P(3).getshields();
+            Script("Joker", "select", "Okay", "Shields");
+            Event(game, 3, 2);
+            Assert.Empty(P(1).gethand());
+            Assert.Equal("dead", P(2).getstatus());
+            Assert.Equal(shields - 3, P(3).getshields());
+        }
+
+        [Fact]
         public void EowynIsFoundByHerName()
         {
             var game = NewGame(2);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 using static LOTRgame.Tests.Play;
 
@@ -94,6 +95,18 @@ namespace LOTRgame.Tests
             Assert.Contains("Roll the die, Frodo...", Seen);
             Assert.Equal("dead", P(2).getstatus());
             Assert.Equal(2, P(3).getcurrpos());
+        }
+
+        [Fact]
+        public void FivePlayerGaladrielDealsToEveryLivingHobbit()
+        {
+            var game = NewGame(5);
+            P(2).killplayer();
+            foreach (Player p in StaticVars.players) p.sethand(new List<Card>());
+            Die();
+            Script("Nothing", "Nothing", "Nothing", "Nothing", "Roll die", "Roll die", "Roll die", "Roll die");
+            game.dolothlorien();
+            Assert.Equal(new[] { 3, 0, 3, 2, 2 }, StaticVars.players.Select(p => p.gethand().Count));
         }
 
         [Fact]
