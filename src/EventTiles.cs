@@ -312,6 +312,8 @@ namespace LOTRgame
 				lstring = playerwithstaff + " has the Staff card, which lets you ignore an event tile showing three symbols. The event marker will not move.\r\nDo you want to play the Staff card?";
 				lbutton1 = "Play card";
 				lbutton2 = "Nevermind";
+				// The tile's "Play yellow" is not offered again here.
+				lbutton3 = "";
 
 				ShowPopupbox.resettextbuttons();
 				ShowPopupbox.dopopupbox(sender, true, image, lstring, lbutton1, lbutton2, lbutton3, lbutton4, lbutton5, lbuttonhide);
