@@ -800,10 +800,12 @@ public void viewcards(int sourceplayer, string buttontext)
                 }
                 File.Delete(@file + "dec");
             }
-            catch (System.IO.IOException )
+            catch (Exception ex) when (ex is System.IO.IOException || ex is CryptographicException || ex is ArgumentException)
             {
-                // Only IOException is caught here, for example when the saved file doesn't exist
-                // yet. Any other exception escapes to the caller.
+                // An IOException comes, for example, when the saved file doesn't exist yet. A
+                // file that does not decrypt (damaged, or cut short, which Mono reports as an
+                // ArgumentException) leaves the list empty as well. Any other exception escapes
+                // to the caller.
                 File.Delete(@file + "dec");
             }
         }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using Xunit;
 using static LOTRgame.Tests.Play;
@@ -14,6 +16,25 @@ namespace LOTRgame.Tests
             Assert.Contains("Menu", Seen);
             Assert.NotNull(DisplayControls.GetControlByName("picetiles"));
             Assert.StartsWith("Date          Sauron position", DisplayControls.GetControlByName("tboxhalloffame").Text);
+
+            // A hall-of-fame file that does not decrypt, or is cut short, starts with an empty list.
+            string hof = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\lotrhalloffame.lotrhof";
+            byte[] kept = File.Exists(hof) ? File.ReadAllBytes(hof) : null;
+            try
+            {
+                foreach (string text in new[] { "not a hall of fame file.", "cut short" })
+                {
+                    File.WriteAllText(hof, text);
+                    Script("X");
+                    new LOTRgame();
+                    Assert.Equal("Date          Sauron position  Combined shield total   Player names   ", DisplayControls.GetControlByName("tboxhalloffame").Text);
+                    Assert.False(File.Exists(hof + "dec"));
+                }
+            }
+            finally
+            {
+                if (kept != null) File.WriteAllBytes(hof, kept); else File.Delete(hof);
+            }
         }
 
         [Fact]
