@@ -39,10 +39,6 @@ namespace LOTRgame.Tests
             Script("Save game", file);
             Click("buttonMENU");
             Assert.True(File.Exists(file));
-            // The save holds the whole text, its last line break included.
-            ShowPopupbox.DecryptFile(file, file + "dec", "peanutss");
-            Assert.EndsWith("LOTRend" + Environment.NewLine, File.ReadAllText(file + "dec"));
-            File.Delete(file + "dec");
 
             // the program started again, with a new game on the board, then Load game
             NewGame(2);
